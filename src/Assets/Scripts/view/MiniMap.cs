@@ -1,0 +1,133 @@
+using System;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+
+public class MiniMap : MonoBehaviour
+{
+	private const float AIPOSITION_LOCALSCALE = 0.1f;
+
+	private const float aiRadius = 25f;
+
+	public GameObject aiObject;
+
+	private Texture mapTexture;
+
+	private Transform mapTransform;
+
+	private float spaceWidth;
+
+	private float orgX;
+
+	private float orgY;
+
+	private float scaleFactor;
+
+	private Vector2 scale;
+
+	private Vector2 offset;
+
+	private Material material;
+
+	private RaceManager raceMgr;
+
+	private Vector3 preAngels;
+
+	private Transform[] aiTransforms;
+
+	private float aiScale;
+
+	public void Setup(RaceResource res, RaceManager rm)
+	{
+		this.raceMgr = rm;
+		this.spaceWidth = res.spaceWidth;
+		this.mapTexture = res.mapTexture;
+		if (this.mapTransform == null)
+		{
+			this.mapTransform = base.transform.GetChild(0);
+		}
+		this.material = this.mapTransform.renderer.sharedMaterial;
+		if (this.mapTexture)
+		{
+			this.material.mainTexture = this.mapTexture;
+			this.scale = new Vector2(this.spaceWidth / (float)this.mapTexture.width, this.spaceWidth / (float)this.mapTexture.height);
+			this.material.mainTextureScale = this.scale;
+			this.scaleFactor = ((float)this.mapTexture.width - this.spaceWidth) / (res.leftOffset + res.rightOffset);
+			this.orgX = this.spaceWidth / 2f + res.leftOffset * this.scaleFactor;
+			this.orgY = this.spaceWidth / 2f + res.topOffset * this.scaleFactor;
+		}
+		int playerCount = RaceManager.GetPlayerCount();
+		this.aiTransforms = new Transform[playerCount];
+		for (int i = 0; i < playerCount; i++)
+		{
+			if (i != RaceManager.heroPosition)
+			{
+				GameObject gameObject = UnityEngine.Object.Instantiate(this.aiObject) as GameObject;
+				gameObject.transform.parent = this.mapTransform;
+				gameObject.transform.localPosition = Vector3.zero;
+				gameObject.transform.localEulerAngles = Vector3.zero;
+				gameObject.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
+				this.aiTransforms[i] = gameObject.transform;
+			}
+		}
+		this.aiScale = this.scaleFactor / (this.spaceWidth * 0.1f);
+	}
+
+	private void OnDestroy()
+	{
+		this.mapTransform.renderer.sharedMaterial.mainTexture = null;
+		this.mapTexture = null;
+	}
+
+	private void TranslatePosition(Vector2 pos)
+	{
+		float num = this.orgX + pos.x * this.scaleFactor;
+		float num2 = this.orgY - pos.y * this.scaleFactor;
+		Debug.Log("translate pos:" + pos + "=>" + num + "," + num2);
+		num = (this.orgX + pos.x * this.scaleFactor - this.spaceWidth / 2f) / (float)this.mapTexture.width;
+		num2 = 1f - (this.orgY - pos.y * this.scaleFactor + this.spaceWidth / 2f) / (float)this.mapTexture.height;
+		Debug.Log("translate pos2:" + pos + "=>" + num + "," + num2);
+	}
+
+	private void Update()
+	{
+		Vector3 eulerAngles = this.raceMgr.racer.transform.eulerAngles;
+		this.mapTransform.Rotate(0f, this.preAngels.y - eulerAngles.y, 0f);
+		this.preAngels = eulerAngles;
+		Vector3 position = this.raceMgr.racer.transform.position;
+		this.offset.x = (this.orgX + position.x * this.scaleFactor - this.spaceWidth / 2f) / (float)this.mapTexture.width;
+		this.offset.y = 1f - (this.orgY - position.z * this.scaleFactor + this.spaceWidth / 2f) / (float)this.mapTexture.height;
+		this.material.mainTextureOffset = this.offset;
+		if (this.raceMgr.Status != RaceStatus.Stoped)
+		{
+			int playerCount = this.raceMgr.PlayerCount;
+			for (int i = 0; i < playerCount; i++)
+			{
+				if (i != RaceManager.heroPosition)
+				{
+					Vector3 position2 = this.raceMgr.motors[i].transform.position;
+					position2.x = (position.x - position2.x) * this.aiScale;
+					position2.z = (position.z - position2.z) * this.aiScale;
+					position2.y = 0.1f;
+					if (position2.sqrMagnitude < 25f)
+					{
+						this.aiTransforms[i].gameObject.SetActive(true);
+						this.aiTransforms[i].localPosition = position2;
+					}
+					else
+					{
+						this.aiTransforms[i].gameObject.SetActive(false);
+					}
+				}
+			}
+			return;
+		}
+		int num = RaceManager.GetPlayerCount();
+		for (int j = 0; j < num; j++)
+		{
+			if (j != RaceManager.heroPosition)
+			{
+				this.aiTransforms[j].gameObject.SetActive(true);
+			}
+		}
+	}
+}
