@@ -1,0 +1,135 @@
+// Stand-in for Unity's physics, audio and rendering: components that hold values and simulate nothing.
+// Bodies never move by themselves, rays hit nothing, wheels are never grounded, nothing is drawn or heard.
+namespace UnityEngine
+{
+    public class Rigidbody : Component
+    {
+        public Vector3 velocity, angularVelocity, centerOfMass;
+        public float mass = 1f, drag, angularDrag = 0.05f, maxAngularVelocity = 7f;
+        public bool isKinematic, useGravity = true, freezeRotation;
+        public Vector3 lastForce;
+        public void AddForce(Vector3 force) { lastForce = force; }
+        public void AddForce(Vector3 force, ForceMode mode) { lastForce = force; }
+        public void AddRelativeForce(Vector3 force) { lastForce = force; }
+        public void AddTorque(Vector3 torque) { }
+        public void Sleep() { velocity = Vector3.zero; angularVelocity = Vector3.zero; }
+        public void WakeUp() { }
+    }
+    public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+
+    public class Collider : Component
+    {
+        public bool isTrigger;
+        public bool enabled = true;
+        public Rigidbody attachedRigidbody { get { return GetComponent<Rigidbody>(); } }
+    }
+    public class BoxCollider : Collider { public Vector3 center, size = Vector3.one; }
+    public class SphereCollider : Collider { public Vector3 center; public float radius = 0.5f; }
+    public class CapsuleCollider : Collider { public Vector3 center; public float radius = 0.5f, height = 2f; }
+    public class MeshCollider : Collider { }
+
+    public struct JointSpring { public float spring, damper, targetPosition; }
+    public struct WheelFrictionCurve { public float extremumSlip, extremumValue, asymptoteSlip, asymptoteValue, stiffness; }
+    public struct WheelHit { public Vector3 point, normal, forwardDir, sidewaysDir; public float force, forwardSlip, sidewaysSlip; public Collider collider; }
+
+    public class WheelCollider : Collider
+    {
+        public float mass = 1f, radius = 0.5f, suspensionDistance = 0.1f, motorTorque, brakeTorque, steerAngle;
+        public JointSpring suspensionSpring;
+        public WheelFrictionCurve forwardFriction, sidewaysFriction;
+        public bool isGrounded { get { return false; } }
+        public float rpm { get { return 0f; } }
+        public bool GetGroundHit(out WheelHit hit) { hit = new WheelHit(); return false; }
+    }
+
+    public struct ContactPoint { public Vector3 point, normal; public Collider thisCollider, otherCollider; }
+
+    public class Collision
+    {
+        public ContactPoint[] contacts = new ContactPoint[0];
+        public Vector3 relativeVelocity;
+        public GameObject gameObject;
+        public Rigidbody rigidbody { get { return gameObject == null ? null : gameObject.GetComponent<Rigidbody>(); } }
+        public Collider collider { get { return gameObject == null ? null : gameObject.GetComponent<Collider>(); } }
+        public Transform transform { get { return gameObject == null ? null : gameObject.transform; } }
+    }
+
+    public struct RaycastHit { public Vector3 point, normal; public float distance; public Transform transform; public Collider collider; }
+
+    public static class Physics
+    {
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit) { hit = new RaycastHit(); return false; }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance) { hit = new RaycastHit(); return false; }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance, int mask) { hit = new RaycastHit(); return false; }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float distance) { return false; }
+        public static void IgnoreLayerCollision(int a, int b, bool ignore) { }
+        public static void IgnoreLayerCollision(int a, int b) { }
+    }
+
+    public class AudioClip : Object { public float length; }
+
+    public class AudioSource : Behaviour
+    {
+        public AudioClip clip;
+        public float volume = 1f, pitch = 1f;
+        public bool playOnAwake = true, loop, mute;
+        public bool isPlaying { get; private set; }
+        public void Play() { isPlaying = true; }
+        public void Stop() { isPlaying = false; }
+        public void Pause() { isPlaying = false; }
+        public void PlayOneShot(AudioClip c) { }
+        public void PlayOneShot(AudioClip c, float v) { }
+        void Awake() { if (playOnAwake && clip != null) isPlaying = true; }
+    }
+
+    public class Texture : Object { public int width = 256, height = 256; }
+    public class Texture2D : Texture
+    {
+        public Texture2D() { }
+        public Texture2D(int w, int h) { width = w; height = h; }
+    }
+
+    public class Material : Object
+    {
+        public Texture mainTexture;
+        public Vector2 mainTextureOffset;
+        public Vector2 mainTextureScale = new Vector2(1, 1);
+        public Color color = Color.white;
+    }
+
+    public class Renderer : Component
+    {
+        public bool enabled = true;
+        public Material sharedMaterial = new Material();
+        public Material material { get { return sharedMaterial; } set { sharedMaterial = value; } }
+        public Material[] materials { get { return new[] { sharedMaterial }; } set { if (value.Length > 0) sharedMaterial = value[0]; } }
+        public bool isVisible { get { return enabled; } }
+    }
+    public class MeshRenderer : Renderer { }
+    public class TrailRenderer : Renderer { public float time; }
+
+    public class ParticleSystem : Component
+    {
+        public bool isPlaying { get; private set; }
+        public bool playOnAwake;
+        public float time;
+        public void Play() { isPlaying = true; }
+        public void Stop() { isPlaying = false; }
+        public void Simulate(float t) { time = t; }
+        public void Clear() { }
+    }
+
+    public class Camera : Behaviour
+    {
+        public float fieldOfView = 60f;
+        public static Camera main { get { GameObject g = GameObject.FindGameObjectWithTag("MainCamera"); return g == null ? null : g.GetComponent<Camera>(); } }
+    }
+    public class Light : Behaviour { public float intensity = 1f; }
+
+    public static class Gizmos
+    {
+        public static Color color;
+        public static void DrawSphere(Vector3 center, float radius) { }
+        public static void DrawLine(Vector3 a, Vector3 b) { }
+    }
+}
