@@ -147,3 +147,9 @@ namespace UnityEngine
         public bool allowSceneActivation = true;
     }
 }
+
+// The game only imports this namespace (StoreInfoModel.cs); nothing in it is used.
+namespace UnityEngine.SocialPlatforms
+{
+    public interface ILocalUser { }
+}

@@ -53,7 +53,7 @@ public class TaskInfoModel {
 		return null;
 	}
 
-	public static void CompleteTask(string scope, string condition, string typeTask, float? countTask) {
+	public static void CompleteTask(string scope, string condition, string typeTask, float? countTask = null) {
 		for(int i = 0; i < TaskInfoData.datas.Length; i++) {
 			foreach(TaskInfo taskInfo in TaskInfoData.datas[i]) {
 				if(taskInfo.Scope.Equals(scope) && taskInfo.TypeTask.Equals(typeTask)) {

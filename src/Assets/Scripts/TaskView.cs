@@ -9,7 +9,7 @@ public class TaskView : AbstractView {
 	public UICenterOnChild GridItem;
 	public SwitchScaleWidget[] switchScaleArray;
 	public GameObject[] panTaskPage;
-	public ItemTaskBtnWidget[] BtnArray;
+	public ItemTabWidget[] BtnArray;
 	public LabelButtonWidget btnDailyTask;
 	public LabelButtonWidget btnStoryTask;
 

@@ -5,16 +5,16 @@ public class ShopControl : AbstractController {
     
     // View上暂存的控件
     private ShopView shopView;
-    private StoreView storeView;
+    private ShopView storeView;
     // 控制器
     private CommonController commonController;
     private AbstractController parentController;
 
     // Control暂存的控件
-    private List<ItemStoreGoodsWidget> diamondList;
-    private List<ItemStoreGoodsWidget> exchangeList;
-    private List<ItemStoreGoodsWidget> GiftList;
-    private List<ItemStoreGoodsWidget> VIPList;
+    private List<ItemShopTabWidget> diamondList;
+    private List<ItemShopTabWidget> exchangeList;
+    private List<ItemShopTabWidget> GiftList;
+    private List<ItemShopTabWidget> VIPList;
 
     // 存储滑动事件的起始位置 
     private float posMaxY;
@@ -82,22 +82,22 @@ public class ShopControl : AbstractController {
 
     private void HideAll() {
         if(exchangeList != null) {
-            foreach (ItemStoreGoodsWidget item in exchangeList) {
+            foreach (ItemShopTabWidget item in exchangeList) {
                 item.Hide();
             }
         }
         if(diamondList != null) {
-            foreach (ItemStoreGoodsWidget item in diamondList) {
+            foreach (ItemShopTabWidget item in diamondList) {
                 item.Hide();
             }
         }
         if(GiftList != null) {
-            foreach (ItemStoreGoodsWidget item in GiftList) {
+            foreach (ItemShopTabWidget item in GiftList) {
                 item.Hide();
             }
         }
         if(VIPList != null) {
-            foreach (ItemStoreGoodsWidget item in VIPList) {
+            foreach (ItemShopTabWidget item in VIPList) {
                 item.Hide();
             }
         }

@@ -121,7 +121,7 @@ public class ItemShopTabWidget : AbstractWidget {
             showstring = string.Format(i18n.GetString(125), buyInfo.ItemName, buyInfo.ItemCount);
         }
         TitleBarInfoWidget.UpdateDataAfterGetReward();
-        ToastWidget1.Toast(GameObject.FindGameObjectWithTag("ViewShop"), showstring);
+        ToastWidget.Toast(GameObject.FindGameObjectWithTag("ViewShop"), showstring);
 	}
 
     public void Init(AbstractController parentController, StoreInfo shopInfo) {

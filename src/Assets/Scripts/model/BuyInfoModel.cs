@@ -7,6 +7,14 @@ public class BuyInfoModel
 {
 	public const int CODE_LACK_COIN = -100;
 
+	public enum InfoCarType
+	{
+		coin,
+		n2o,
+		dash,
+		magnet
+	}
+
 	private static BuyInfo buyInfo;
 
 	private static string itemName;

@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class LevelDetailController : AbstractController
 {
-	private LevelDetailView levelDetailView;
+	private TestDriveView levelDetailView;
 	private LevelView levelView;
 	private UIEventListener.VoidDelegate delShowCarSelect = null;
     private AbstractController controller;
 	void Awake()
 	{
-		levelDetailView = GetComponent<LevelDetailView>();
+		levelDetailView = GetComponent<TestDriveView>();
 	}
 
 	// Use this for initialization

@@ -1,0 +1,54 @@
+using System;
+using System.Globalization;
+using UnityEngine;
+
+// The host: plays the Unity player for the game. It loads the main scene, steps frames, prints the screen
+// and reads commands from standard input: click <path>, wait <seconds>, screen, quit.
+public static class Program
+{
+    public static void Main(string[] args)
+    {
+        Console.OutputEncoding = System.Text.Encoding.UTF8;
+        Scenes.Start("PlayerPrefs.txt");
+        Host.Run(0.5f);
+        Console.Write(Host.Screen());
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            line = line.Trim();
+            if (line.Length == 0) continue;
+            string[] parts = line.Split(new[] { ' ' }, 2);
+            string arg = parts.Length > 1 ? parts[1].Trim() : "";
+            try
+            {
+                switch (parts[0])
+                {
+                    case "click":
+                        if (!Host.Click(arg)) Console.WriteLine("Nothing to tap at \"" + arg + "\"");
+                        Host.Run(0.5f);
+                        Console.Write(Host.Screen());
+                        break;
+                    case "wait":
+                        float seconds;
+                        if (!float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) { Console.WriteLine("wait takes a number of seconds"); break; }
+                        Host.Run(seconds);
+                        break;
+                    case "screen":
+                        Console.Write(Host.Screen());
+                        break;
+                    case "quit":
+                        PlayerPrefs.Save();
+                        return;
+                    default:
+                        Console.WriteLine("Commands: click <path>, wait <seconds>, screen, quit");
+                        break;
+                }
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("Error: " + e.Message);
+            }
+        }
+        PlayerPrefs.Save();
+    }
+}

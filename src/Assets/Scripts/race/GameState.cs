@@ -1,0 +1,7 @@
+//赛车的状态
+public enum GameState
+{
+	ready,
+	start,
+	over,
+}

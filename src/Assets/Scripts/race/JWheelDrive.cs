@@ -1,0 +1,7 @@
+//驱动轮
+public enum JWheelDrive
+{
+	Front,
+	Back,
+	All,
+}

@@ -1,0 +1,14 @@
+public class YiFuPaintInfoModel
+{
+	public static YiFuPaintInfo GetTaskInfoById(int id)
+	{
+		foreach (YiFuPaintInfo info in YiFuPaintInfoData.datas)
+		{
+			if (info.Id == id)
+			{
+				return info;
+			}
+		}
+		return null;
+	}
+}

@@ -1,0 +1,55 @@
+using UnityEngine;
+
+public class TitleBarInfoWidget : AbstractWidget
+{
+	private AbstractController controller;
+	private CommonController commonController;
+	public UILabel labelCoin;
+	public UILabel labelDiamond;
+	public ImageButtonWidget btnCoin;
+	//Optional: the main view has no back
+	public ImageButtonWidget btnBack;
+
+	public override void Start()
+	{
+		base.Start();
+		btnCoin.SetDelegate(ShowShop);
+		if (null != btnBack)
+		{
+			btnBack.SetDelegate(Back);
+		}
+		UpdateHeroInfo(null);
+	}
+
+	//Refresh every title bar shown
+	public static void UpdateDataAfterGetReward()
+	{
+		foreach (TitleBarInfoWidget item in FindObjectsOfType(typeof(TitleBarInfoWidget)))
+		{
+			item.UpdateHeroInfo(null);
+		}
+	}
+
+	//Get AbstractController Who Needs The Resource
+	public void SetNeededController(AbstractController controller, CommonController commonController)
+	{
+		this.controller = controller;
+		this.commonController = commonController;
+	}
+
+	public void UpdateHeroInfo(GameObject button)
+	{
+		labelCoin.text = GameSettings.CountCoin.ToString();
+		labelDiamond.text = GameSettings.CountDiamond.ToString();
+	}
+
+	private void ShowShop(GameObject button)
+	{
+		ShopControl.Create(controller, 0, commonController);
+	}
+
+	private void Back(GameObject button)
+	{
+		controller.Back(button);
+	}
+}
