@@ -24,7 +24,7 @@ public static class Program
                 switch (parts[0])
                 {
                     case "click":
-                        if (!Host.Click(arg)) Console.WriteLine("Nothing to tap at \"" + arg + "\"");
+                        if (!Host.Click(arg)) { Console.WriteLine("Nothing to tap at \"" + arg + "\""); break; }
                         Host.Run(0.5f);
                         Console.Write(Host.Screen());
                         break;

@@ -131,6 +131,7 @@ public class SettingController : AbstractController
         gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
         gameObject.transform.localScale = new Vector3(0.7f, 0.8f, 1f);
         gameObject.transform.localEulerAngles = root.transform.localEulerAngles;
+        gameObject.GetComponent<SettingController>().settingChangeListener = controller as SettingChangedListener;
         controller.PushView(gameObject.GetComponent<SettingController>());
     }
 

@@ -6,6 +6,10 @@ public class CarView : AbstractView
 	public GameObject panMain;
 	public UILabel labelTaskCount;
 	public GameObject imgCarLocked;
+	public LabelButtonWidget btnLevel;
+	public LabelButtonWidget btnTask;
+	public LabelButtonWidget btnSetting;
+	public LabelButtonWidget btnTest;
 
 	// Use this for initialization
 	void Start()
