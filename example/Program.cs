@@ -24,7 +24,7 @@ public static class Program
                 switch (parts[0])
                 {
                     case "click":
-                        if (!Host.Click(arg)) { Console.WriteLine("Nothing to tap at \"" + arg + "\""); break; }
+                        if (!Click(arg)) { Console.WriteLine("Nothing to tap at \"" + arg + "\""); break; }
                         Host.Run(0.5f);
                         Console.Write(Host.Screen());
                         break;
@@ -50,5 +50,27 @@ public static class Program
             }
         }
         PlayerPrefs.Save();
+    }
+
+    // "name#n" in a path taps under the n-th (from 1) of the children so named, e.g. Equip/ItemEquipment(Clone)#3/BtnBuy
+    static bool Click(string path)
+    {
+        int mark = path.IndexOf('#');
+        if (mark < 0) return Host.Click(path);
+        int end = path.IndexOf('/', mark);
+        int start = path.LastIndexOf('/', mark);
+        GameObject parent = GameObject.Find(path.Substring(0, start));
+        string name = path.Substring(start + 1, mark - start - 1);
+        int n = int.Parse(path.Substring(mark + 1, (end < 0 ? path.Length : end) - mark - 1));
+        if (parent == null) return false;
+        foreach (Transform child in parent.transform)
+        {
+            if (child.name != name || --n > 0) continue;
+            Transform target = end < 0 ? child : child.Find(path.Substring(end + 1));
+            if (target == null) return false;
+            target.gameObject.SendMessage("OnClick");
+            return true;
+        }
+        return false;
     }
 }

@@ -1118,7 +1118,7 @@ public class MotorControl : MonoBehaviour
 		DisableSuperMode( );
 		ForceStopShif();
 
-		FindStartLocation();
+		SetupStartLocation();
 
 		myRigidbody.velocity = Vector3.zero;
 		myRigidbody.Sleep();
@@ -1158,6 +1158,7 @@ public class MotorControl : MonoBehaviour
 	{     
 		velocity = myRigidbody.velocity;
         relativeVelocity = transform.InverseTransformDirection(velocity); //计算相对速度，即世界坐标系转换为车辆自身坐标系
+        speed = relativeVelocity.z * 3.6f;  //km/h
 
 		//检测车轮是否离开地面
 		canDrive = false;
@@ -2091,6 +2092,7 @@ public class MotorControl : MonoBehaviour
     }
     public void DisableSuperMode()
 	{
+        inSuperMode = false;
         superPowerBoost = false;
 		if ( crashBoxCollider != null )
 		{

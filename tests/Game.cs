@@ -28,7 +28,11 @@ public static class Game
         Host.Reset();
         Debug.quiet = true;
         typeof(GameSettings).GetField("isLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        typeof(MetaData).GetField("bInitialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        GameSettings.subcountcoin = GameSettings.subcountdiamond = 0;
         Scenes.Start(PrefsFile);
+        foreach (TaskInfo[] tasks in TaskInfoData.datas)
+            foreach (TaskInfo task in tasks) { task.IsCompleted = GameSettings.GetTaskCompleted(task); task.IsGot = GameSettings.GetTaskGot(task); }
         Host.Run(0.5f);
     }
 

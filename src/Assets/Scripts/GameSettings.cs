@@ -241,9 +241,9 @@ public class GameSettings
 			//今日领取勋章
 			dailyCountMedal = PlayerPrefs.GetInt ("daily_count_medal", 0);
 			//今日通关
-			dailyPassLevel = PlayerPrefs.GetInt ("daily_count_medal", 0);
+			dailyPassLevel = PlayerPrefs.GetInt ("daily_pass_level", 0);
 			//氮气距离
-			n2oDist = PlayerPrefs.GetFloat ("daily_count_medal", 0f);
+			n2oDist = PlayerPrefs.GetFloat ("n2o_dist", 0f);
 
 
 			MetaData.LoadDatas ();
@@ -694,7 +694,7 @@ public class GameSettings
 	
 	public static bool SubCountCoin (int count)
 	{
-		subcountcoin += count;
+		subcountcoin += countCoin >= count ? count : 0;
 		if (countCoin >= count) {
 			countCoin -= count;
 			CountCoin = countCoin;
@@ -1146,7 +1146,7 @@ public class GameSettings
 		}
 		set {
 			dailyPassLevel = value;
-			PlayerPrefs.SetInt ("daily_count_medal", dailyPassLevel);
+			PlayerPrefs.SetInt ("daily_pass_level", dailyPassLevel);
 		}
 	}
 	
@@ -1157,7 +1157,7 @@ public class GameSettings
 		}
 		set{ 
 			n2oDist = value;
-			PlayerPrefs.SetFloat ("daily_count_medal", n2oDist);
+			PlayerPrefs.SetFloat ("n2o_dist", n2oDist);
 		}
 	}
 	

@@ -14,6 +14,7 @@ public class TestDriveView : AbstractView
 	public UILabel labelMode;
 	public UILabel labelModeDesc;
 	public LabelButtonWidget btnChoose;
+	public GameObject panAward;
 	
 	[HideInInspector]
 	public AbstractController parentController;
@@ -106,6 +107,7 @@ public class TestDriveView : AbstractView
 	protected void SetLevelInfoInvoke()
 	{
 		
+		ItemAwardWidget.Create(panAward, levelInfo);
 	}
 	
 }
