@@ -34,7 +34,7 @@ public class AbstractController : MonoBehaviour
 		Destroy(gameObject);
 	}
 
-	private static AbstractController GetTopView()
+	public static AbstractController GetTopView()
 	{
 		viewList.RemoveAll(item => item == null);
 		if (viewList.Count == 0)

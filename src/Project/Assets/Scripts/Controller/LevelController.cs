@@ -14,6 +14,21 @@ public class LevelController : AbstractController
 	{
 		this.PushView(this);
 		levelView.SetNeededController(this, SceneConstant.CommonController);
+		UIEventListener.Get(levelView.imgPrev).onClick = ShowPrevPage;
+		UIEventListener.Get(levelView.imgNext).onClick = ShowNextPage;
+	}
+
+	//Turn the chapter pages
+	private void ShowPrevPage(GameObject button)
+	{
+		GameSettings.SubIndexLevelPage();
+		levelView.StartUpdateLevelPageIndex(-1, 1);
+	}
+
+	private void ShowNextPage(GameObject button)
+	{
+		GameSettings.AddIndexLevelPage();
+		levelView.StartUpdateLevelPageIndex(1, 1);
 	}
 
 	public override void Back(GameObject button)

@@ -7,7 +7,7 @@ public class TitleBarInfoWidget : AbstractWidget
 	public UILabel labelCoin;
 	public UILabel labelDiamond;
 	public ImageButtonWidget btnCoin;
-	//Optional: the main view has no back
+	//Optional: not every title bar has a back
 	public ImageButtonWidget btnBack;
 
 	public override void Start()
@@ -48,8 +48,13 @@ public class TitleBarInfoWidget : AbstractWidget
 		ShopControl.Create(controller, 0, commonController);
 	}
 
+	//Back leaves the view on top
 	private void Back(GameObject button)
 	{
-		controller.Back(button);
+		AbstractController top = AbstractController.GetTopView();
+		if (null != top)
+		{
+			top.Back(button);
+		}
 	}
 }
