@@ -21,6 +21,10 @@ public static class Scenes
         Host.RegisterScene(Car, LoadCar);
         Host.RegisterScene(Level, LoadLevel);
         Host.RegisterScene(Loading, LoadLoading);
+        foreach (LevelInfo info in LevelInfoData.datas)
+        {
+            Host.RegisterScene(RaceConfig.GetLevelConfig(info).mapName, Track.Load);
+        }
     }
 
     static GameObject View(string prefab)
