@@ -12,6 +12,7 @@ public static class Game
 
     public static void Start()
     {
+        if (PrefsFile != null) File.Delete(PrefsFile);
         PrefsFile = Path.Combine(Path.GetTempPath(), "motor-test-prefs-" + System.Guid.NewGuid().ToString("N") + ".txt");
         Launch();
     }
