@@ -15,10 +15,6 @@ public class Track : MonoBehaviour
 
     public static void Load()
     {
-        new GameObject("UIRoot").tag = "UIRoot";
-        GameObject panelRoot = new GameObject("PanelRoot");
-        panelRoot.tag = "PanelRoot";
-        panelRoot.transform.parent = GameObject.FindGameObjectWithTag("UIRoot").transform;
         GameObject map = new GameObject("RaceResource");
         RaceResource resource = map.AddComponent<RaceResource>();
         resource.mapTexture = new Texture2D(512, 512);
@@ -78,7 +74,7 @@ public class Track : MonoBehaviour
                 Transform start = race.Way.GetWayPoint(0).t;
                 lanes[i] = Vector3.Dot(motors[i].transform.position - start.position, start.right);
                 travelled[i] = Vector3.Dot(motors[i].transform.position - start.position, start.forward);
-                speeds[i] = motors[i] == race.racer ? heroSpeed : heroSpeed * (0.75f + 0.05f * i);
+                speeds[i] = motors[i] == race.racer ? heroSpeed : heroSpeed * (0.9f - 0.05f * i);
             }
         }
         float perPoint = 2 * Mathf.PI * Radius / Points;
@@ -96,7 +92,7 @@ public class Track : MonoBehaviour
             t.position = Point(at) + t.right * lanes[i];
             foreach (Transform prop in race.Resource.propPointContainer.transform)
             {
-                if (prop.gameObject.activeSelf && Vector3.Distance(prop.position, t.position) < 6f)
+                if (prop.gameObject.activeSelf && Vector3.Distance(prop.position, t.position) < 10f)
                 {
                     motors[i].SendMessage("OnTriggerEnter", prop.GetComponent<Collider>());
                 }

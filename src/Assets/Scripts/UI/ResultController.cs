@@ -132,6 +132,7 @@ public class ResultController : AbstractController
         hero = resultView.ItemHero;
 
         AnalyzeResult();
+        ShowViewAfterResult();
     }
 
     private void AnalyzeResult()

@@ -1,0 +1,235 @@
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+public class RaceTests
+{
+    // Starts level 1-1 as the level detail does, on the host's map with its physics stand-in stopped, and runs the countdown.
+    static RaceManager Race(int height = 540)
+    {
+        Game.Start();
+        Host.SetScreen(height * 16 / 9, height);
+        LevelInfo level = LevelInfoModel.GetLevelInfoById(0);
+        RaceManager.StartLevel(RaceConfig.GetLevelConfig(level), new VehicleInfo(true, GameSettings.HeroName, GameSettings.HeroHead, MotorInfoModel.GetSelected()), level.PlayerArray.Length);
+        Host.Step(1 / 30f);
+        GameObject.Find("RaceResource").GetComponent<Track>().enabled = false;
+        Host.Run(3.5f);
+        Assert.Equal(RaceStatus.Running, RaceManager.instance.Status);
+        return RaceManager.instance;
+    }
+
+    // Stands in for the physics: moves the motor along the ring (counted in waypoints) a frame at a time, facing along it or against it.
+    static void Drive(MotorControl motor, float from, float to, bool backwards = false)
+    {
+        for (float at = from; backwards ? at >= to : at <= to; at += backwards ? -0.02f : 0.02f)
+        {
+            Vector3 ahead = (Track.Point(at + 0.01f) - Track.Point(at)).normalized;
+            motor.transform.rotation = Quaternion.LookRotation(backwards ? -ahead : ahead);
+            motor.transform.position = Track.Point(at);
+            Host.Step(1 / 30f);
+        }
+    }
+
+    static Collider Prop(string name)
+    {
+        return GameObject.Find("Props/" + name).GetComponent<Collider>();
+    }
+
+    [Fact]
+    public void ChosenLevelRacesItsLapsAndOpensTheResultRankedByFinish()
+    {
+        Game.Start();
+        Game.Tap("BtnLevel");
+        Game.Tap("ViewLevelModel(Clone)/BtnLevel1");
+        Game.Tap("Levels/ItemLevel(Clone)");
+        Game.Tap("ViewLevelDetail(Clone)/BtnChoose");
+        RaceManager race = RaceManager.instance;
+        LevelInfo level = LevelInfoModel.GetLevelInfoById(0);
+        Transform start = race.Way.GetWayPoint(0).t;
+        Assert.Equal(level.PlayerArray.Length, race.motors.Length);
+        Assert.IsType<MotorPlayer>(race.motors[0]);
+        Assert.Same(race.racer, race.motors[0]);
+        Assert.Same(race.racer.transform, race.motorCamera.target);
+        for (int i = 0; i < race.motors.Length; i++)
+        {
+            MotorControl motor = race.motors[i];
+            Assert.True(motor.paused);
+            Assert.Equal(0, motor.currentWaypoint);
+            Assert.Equal(1, motor.targetWaypoint);
+            Assert.Equal(1f, Vector3.Dot(motor.transform.position - start.position, start.forward), 3);
+            if (i > 0)
+            {
+                Assert.IsType<MotorAI>(motor);
+                Assert.Equal(level.PlayerArray[i], motor.register.vehicle.motorInfo.Id);
+            }
+        }
+        string screen = Host.Screen();
+        Assert.Contains("RaceUI(Clone)/BiBi  \"3\"", screen);
+        Assert.Contains("RaceUI(Clone)/TurnLeft", screen);
+        Assert.Equal(3, screen.Split("MiniMap/Map/AIMarker(Clone)").Length - 1);
+
+        Host.Run(3f);
+        Assert.Equal(RaceStatus.Running, race.Status);
+        Assert.All(race.motors, m => Assert.False(m.paused));
+        GameObject.Find("RaceResource").GetComponent<Track>().speeds[3] = Track.heroSpeed * 1.5f;
+        Host.Run(45f);
+        RaceRegister hero = race.racer.register;
+        Assert.Equal(RaceStatus.Stoped, race.Status);
+        Assert.True(hero.finished);
+        Assert.Equal(RaceManager.levelConfig.circles, hero.currentLap + hero.reachCounter);
+        Assert.Equal(1, hero.coins);
+        Assert.True(race.racer.powerShift > 33f);
+        RaceRegister[] ranked = (RaceRegister[])typeof(RaceManager).GetMethod("GetRankedRegisters", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(race, null);
+        Assert.Equal(new[] { race.motors[3].register, hero, race.motors[1].register, race.motors[2].register }, ranked);
+        Assert.NotNull(GameObject.Find("ViewResult(Clone)"));
+    }
+
+    [Fact]
+    public void WaypointsDistanceAndLapsFollowTheHeroAndABackwardCrossingTakesTheLapOff()
+    {
+        RaceManager race = Race();
+        MotorControl hero = race.racer;
+        RaceRegister register = hero.register;
+        Assert.Equal(1, register.currentLap);
+        Assert.InRange(register.passDistance, 0f, 2f);
+        Drive(hero, 0.05f, 8f);
+        Assert.Equal(8, hero.currentWaypoint);
+        Assert.Equal(9, hero.targetWaypoint);
+        Assert.InRange(register.passDistance, race.Way.RoadDistance / 2 - 2, race.Way.RoadDistance / 2 + 1);
+        Assert.Equal(race.Way.RoadDistance * 2 - register.passDistance, register.leftDistance, 2);
+        Drive(hero, 8f, 16.1f);
+        Assert.Equal(2, register.currentLap);
+        Assert.False(register.finished);
+        Drive(hero, 16.1f, 15.8f, true);
+        Assert.Equal(1, register.currentLap);
+        Assert.True(register.reverse);
+        Drive(hero, 15.8f, 16.1f);
+        Assert.Equal(2, register.currentLap);
+        Assert.False(register.reverse);
+    }
+
+    [Fact]
+    public void CoinsCountForTheHeroOnlyNitroFillsPowerAndComesBackDashBoostsForAWhile()
+    {
+        RaceManager race = Race();
+        MotorControl hero = race.racer, ai = race.motors[1];
+        Collider coin = Prop("Coin"), nitro = Prop("Nitro");
+        ai.SendMessage("OnTriggerEnter", coin);
+        Assert.True(coin.gameObject.activeSelf);
+        hero.SendMessage("OnTriggerEnter", coin);
+        Assert.Equal(1, hero.register.coins);
+        Assert.False(coin.gameObject.activeSelf);
+
+        hero.SendMessage("OnTriggerEnter", nitro);
+        Host.Run(0.5f);
+        Assert.Equal(53f, hero.powerShift, 1);
+        Assert.Equal("eat_n2o", race.sound.toolSound.clip.name);
+        Assert.False(nitro.gameObject.activeSelf);
+        Host.Run(5f);
+        Assert.True(nitro.gameObject.activeSelf);
+        ai.SendMessage("OnTriggerEnter", nitro);
+        Assert.True(ai.shift);
+
+        GameObject dash = new GameObject("Dash");
+        dash.layer = 12;
+        dash.tag = "PropDash";
+        hero.SendMessage("OnTriggerEnter", dash.AddComponent<BoxCollider>());
+        Assert.True(hero.dashShift);
+        Assert.Equal("use_n2o", race.sound.toolSound.clip.name);
+        Host.Run(3f);
+        Assert.False(hero.dashShift);
+    }
+
+    [Fact]
+    public void SuperModeRaisesCrashPowerStocksNitroAndLastsOnlyWhileShifting()
+    {
+        RaceManager race = Race();
+        MotorControl hero = race.racer;
+        hero.shift = true;
+        hero.EnableSuperMode();
+        GameObject box = hero.bodyTransform.Find("CrashBox").gameObject;
+        Assert.Equal(3, hero.crashPower);
+        Assert.True(box.activeSelf);
+        hero.SendMessage("OnTriggerEnter", Prop("Nitro"));
+        Host.Run(0.5f);
+        Assert.Equal(20f, hero.powerShiftStock);
+        Assert.Equal(3, hero.crashPower);
+        Assert.True(hero.powerShift < 33f);
+
+        hero.shift = false;
+        Host.Step(1 / 30f);
+        Assert.Equal(1, hero.crashPower);
+        Assert.False(box.activeSelf);
+        float power = hero.powerShift;
+        hero.shift = true;
+        Host.Run(0.5f);
+        Assert.Equal(power, hero.powerShift);
+    }
+
+    [Fact]
+    public void GearShiftsUpAboveShiftUpRPMAndDownBelowShiftDownRPMNotWithinASecond()
+    {
+        MotorControl hero = Race().racer;
+        hero.motorRPM = 5000f;
+        Host.Step(1 / 30f);
+        Assert.Equal(2, hero.currentGear);
+        Host.Run(0.6f);
+        Assert.True(hero.motorRPM < hero.shiftDownRPM);
+        Assert.Equal(2, hero.currentGear);
+        Host.Run(1f);
+        Assert.Equal(1, hero.currentGear);
+    }
+
+    [Fact]
+    public void CrashedHeroIsPutBackOnItsLastWaypointWithAWord()
+    {
+        RaceManager race = Race();
+        MotorControl hero = race.racer;
+        Drive(hero, 0.05f, 4.5f);
+        hero.transform.position += hero.transform.right * 30f;
+        hero.transform.Rotate(0, 90, 0);
+        hero.RecoverFromCrashed();
+        Transform waypoint = race.Way.GetWayPoint(4).t;
+        Assert.True(Vector3.Distance(waypoint.position, hero.transform.position) < 0.01f);
+        Assert.True(Vector3.Distance(waypoint.forward, hero.transform.forward) < 0.01f);
+        Assert.DoesNotContain("\"GO!\"", Host.Screen());
+        Assert.Contains("RaceUI(Clone)/BiBi", Host.Screen());
+    }
+
+    [Fact]
+    public void ResetPutsTheMotorOnTheStartWithAClearRegisterAndCancelsTheStartCrossingAgain()
+    {
+        RaceManager race = Race();
+        MotorControl hero = race.racer;
+        Drive(hero, 0.05f, 6f);
+        Transform start = race.Way.GetWayPoint(0).t;
+        hero.Reset(start.rotation, start.position);
+        Assert.Equal(0, hero.currentWaypoint);
+        Assert.Equal(1, hero.targetWaypoint);
+        Assert.Equal(0, hero.register.currentLap);
+        Assert.Equal(33f, hero.powerShift);
+        Drive(hero, 0.02f, 16.1f);
+        Assert.Equal(2, hero.register.currentLap);
+        Assert.InRange(hero.register.passDistance, race.Way.RoadDistance, race.Way.RoadDistance + 5);
+    }
+
+    [Fact]
+    public void MiniMapScrollsWithTheHeroShowsOnlyNearAIAndTurnRectsScaleWithTheScreen()
+    {
+        RaceManager race = Race(720);
+        Assert.Equal(new Rect(0, 0, 240, 240), race.raceUI.btnTurnLeft.rectAction);
+        Assert.Equal(new Rect(1040, 0, 240, 240), race.raceUI.btnTurnRight.rectAction);
+        Transform map = race.raceUI.transform.Find("MiniMap/Map");
+        race.racer.transform.position = Track.Point(4);
+        race.motors[1].transform.position = Track.Point(4) + new Vector3(0, 0, 8);
+        race.motors[3].transform.position = Track.Point(8);
+        Host.Step(1 / 30f);
+        Vector2 offset = map.renderer.sharedMaterial.mainTextureOffset;
+        Assert.Equal(0.6875f, offset.x, 3);
+        Assert.Equal(0.375f, offset.y, 3);
+        Assert.True(map.GetChild(0).gameObject.activeSelf);
+        Assert.True(Vector3.Distance(new Vector3(0, 0.1f, -1f), map.GetChild(0).localPosition) < 0.01f);
+        Assert.False(map.GetChild(1).gameObject.activeSelf);
+        Assert.False(map.GetChild(2).gameObject.activeSelf);
+    }
+}
