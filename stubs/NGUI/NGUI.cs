@@ -47,8 +47,6 @@ public class UIButtonScale : MonoBehaviour
 
 public class UIPlaySound : MonoBehaviour
 {
-    public AudioClip audioClip;
-    public float volume = 1f;
 }
 
 public class UIEventListener : MonoBehaviour
@@ -132,7 +130,6 @@ public class UICenterOnChild : MonoBehaviour
 public class UITweener : MonoBehaviour
 {
     public float duration = 1f;
-    public float delay;
     float factor;
 
     void OnEnable() { factor = 0f; }
@@ -175,28 +172,6 @@ public class TweenVolume : UITweener
     }
 }
 
-public class TweenPosition : UITweener
-{
-    public Vector3 from;
-    public Vector3 to;
-
-    protected override void OnUpdate(float f)
-    {
-        transform.localPosition = Vector3.Lerp(from, to, f);
-    }
-}
-
-public class TweenScale : UITweener
-{
-    public Vector3 from = Vector3.one;
-    public Vector3 to = Vector3.one;
-
-    protected override void OnUpdate(float f)
-    {
-        transform.localScale = Vector3.Lerp(from, to, f);
-    }
-}
-
 public static class NGUITools
 {
     public static float soundVolume = 1f;
@@ -212,6 +187,4 @@ public static class NGUITools
         go.layer = parent.layer;
         return go;
     }
-
-    public static void SetActive(GameObject go, bool state) { go.SetActive(state); }
 }

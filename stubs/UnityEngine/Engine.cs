@@ -11,7 +11,7 @@ namespace UnityEngine
 {
     internal class InvokeItem
     {
-        public MonoBehaviour owner; public string method; public float at; public float repeat;
+        public MonoBehaviour owner; public string method; public float at;
     }
 
     internal static class Engine
@@ -151,9 +151,9 @@ namespace UnityEngine
             coroutines.RemoveAll(co => co.owner == c);
         }
 
-        internal static void AddInvoke(MonoBehaviour owner, string method, float time, float repeat)
+        internal static void AddInvoke(MonoBehaviour owner, string method, float time)
         {
-            invokes.Add(new InvokeItem { owner = owner, method = method, at = Time.time + time, repeat = repeat });
+            invokes.Add(new InvokeItem { owner = owner, method = method, at = Time.time + time });
         }
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
@@ -207,10 +207,8 @@ namespace UnityEngine
 
         internal static void Frame(float dt)
         {
-            Time.unscaledDeltaTime = dt;
             Time.deltaTime = dt * Time.timeScale;
             Time.time += Time.deltaTime;
-            Time.realtimeSinceStartup += dt;
             Time.frameCount++;
             fixedAccumulator += Time.deltaTime;
             while (Time.timeScale > 0 && fixedAccumulator >= Time.fixedDeltaTime)
@@ -229,7 +227,7 @@ namespace UnityEngine
             foreach (InvokeItem i in invokes.Where(i => i.at <= Time.time).OrderBy(i => i.at).ToArray())
             {
                 if (!invokes.Contains(i)) continue;
-                if (i.repeat >= 0) i.at += Math.Max(i.repeat, 1e-4f); else invokes.Remove(i);
+                invokes.Remove(i);
                 if (i.owner && i.owner.gameObject.activeInHierarchy) Call(i.owner, i.method, null);
             }
             StepCoroutines(false);
@@ -249,7 +247,7 @@ namespace UnityEngine
 
         internal static void LoadScene(string name)
         {
-            foreach (GameObject g in roots.ToArray()) if (!g.keepOnLoad) DestroyNow(g);
+            foreach (GameObject g in roots.ToArray()) DestroyNow(g);
             destroys.RemoveAll(d => !d.Key);
             Application.loadedLevelName = name;
             Time.levelLoadTime = Time.time;
@@ -279,7 +277,7 @@ namespace UnityEngine
 
         public static void Reset()
         {
-            foreach (GameObject g in Engine.roots.ToArray()) { g.keepOnLoad = false; Engine.DestroyNow(g); }
+            foreach (GameObject g in Engine.roots.ToArray()) Engine.DestroyNow(g);
             Engine.roots.Clear(); Engine.awake.Clear(); Engine.started.Clear(); Engine.invokes.Clear();
             Engine.coroutines.Clear(); Engine.destroys.Clear(); Engine.pendingScene = null; Engine.pendingAsync = null;
             Engine.fixedAccumulator = 0;

@@ -30,19 +30,12 @@ namespace UnityEngine
         public static void Destroy(Object o) { Engine.DestroyLater(o, 0f); }
         public static void Destroy(Object o, float t) { Engine.DestroyLater(o, t); }
         public static void DestroyImmediate(Object o) { Engine.DestroyNow(o); }
-        public static void DontDestroyOnLoad(Object o)
-        {
-            GameObject go = o as GameObject ?? (o as Component)?.gameObject;
-            if (go != null) go.transform.root.gameObject.keepOnLoad = true;
-        }
         public static Object Instantiate(Object original) { return Prefab.Clone(original); }
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
             Object o = Prefab.Clone(original, position, rotation, true);
             return o;
         }
-        public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
-        public static Object FindObjectOfType(Type t) { return FindObjectsOfType(t).FirstOrDefault(); }
         public static Object[] FindObjectsOfType(Type t)
         {
             return Engine.AllObjects().Where(g => g.activeInHierarchy)
@@ -51,13 +44,10 @@ namespace UnityEngine
         }
     }
 
-    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-
     public sealed class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
         internal bool inScene;
-        internal bool keepOnLoad;
         internal bool activeFlag = true;
         public string tag = "Untagged";
         public int layer;
@@ -97,11 +87,6 @@ namespace UnityEngine
             if (!was && now) Engine.Activate(this);
             else if (was && !now) Engine.Deactivate(this);
         }
-        public void SetActiveRecursively(bool value)
-        {
-            foreach (Transform t in transform.AllInTree()) t.gameObject.activeFlag = value;
-            if (value && activeInHierarchy) Engine.Activate(this);
-        }
 
         public bool CompareTag(string t) { return tag == t; }
 
@@ -123,7 +108,6 @@ namespace UnityEngine
             return null;
         }
         public Component GetComponent(string typeName) { return components.FirstOrDefault(c => c.GetType().Name == typeName); }
-        public T[] GetComponents<T>() where T : Component { return components.Where(c => !c.destroyed).OfType<T>().ToArray(); }
         public T GetComponentInChildren<T>() where T : Component { return GetComponentsInChildren<T>().FirstOrDefault(); }
         public T[] GetComponentsInChildren<T>() where T : Component { return GetComponentsInChildren<T>(false); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component
@@ -137,23 +121,15 @@ namespace UnityEngine
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
         public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
         public Collider collider { get { return GetComponent<Collider>(); } }
-        public Camera camera { get { return GetComponent<Camera>(); } }
-        public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
 
-        public void SendMessage(string method) { SendMessage(method, null, SendMessageOptions.DontRequireReceiver); }
-        public void SendMessage(string method, object value) { SendMessage(method, value, SendMessageOptions.DontRequireReceiver); }
-        public void SendMessage(string method, object value, SendMessageOptions options)
+        public void SendMessage(string method) { SendMessage(method, null); }
+        public void SendMessage(string method, object value)
         {
             foreach (Component c in components.ToArray())
             {
                 if (c.destroyed) continue;
                 Engine.Call(c, method, value);
             }
-        }
-        public void BroadcastMessage(string method, object value = null)
-        {
-            foreach (Transform t in transform.AllInTree().ToArray())
-                if (t.gameObject.activeInHierarchy) t.gameObject.SendMessage(method, value);
         }
 
         public static GameObject Find(string path)
@@ -176,7 +152,6 @@ namespace UnityEngine
             return null;
         }
         public static GameObject FindGameObjectWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
             return Engine.AllObjects().Where(g => g.activeInHierarchy && g.tag == tag).ToArray();
@@ -195,7 +170,6 @@ namespace UnityEngine
         public T GetComponent<T>() where T : Component { return go.GetComponent<T>(); }
         public Component GetComponent(Type t) { return go.GetComponent(t); }
         public Component GetComponent(string typeName) { return go.GetComponent(typeName); }
-        public T[] GetComponents<T>() where T : Component { return go.GetComponents<T>(); }
         public T GetComponentInChildren<T>() where T : Component { return go.GetComponentInChildren<T>(); }
         public T[] GetComponentsInChildren<T>() where T : Component { return go.GetComponentsInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component { return go.GetComponentsInChildren<T>(includeInactive); }
@@ -203,12 +177,8 @@ namespace UnityEngine
         public Renderer renderer { get { return go.renderer; } }
         public Rigidbody rigidbody { get { return go.rigidbody; } }
         public Collider collider { get { return go.collider; } }
-        public Camera camera { get { return go.camera; } }
-        public ParticleSystem particleSystem { get { return go.particleSystem; } }
         public void SendMessage(string method) { go.SendMessage(method); }
         public void SendMessage(string method, object value) { go.SendMessage(method, value); }
-        public void SendMessage(string method, object value, SendMessageOptions o) { go.SendMessage(method, value, o); }
-        public void BroadcastMessage(string method, object value = null) { go.BroadcastMessage(method, value); }
     }
 
     public class Behaviour : Component
@@ -224,7 +194,6 @@ namespace UnityEngine
                 if (go != null && go.activeInHierarchy && Engine.IsAwake(this)) Engine.Call(this, value ? "OnEnable" : "OnDisable", null);
             }
         }
-        public bool isActiveAndEnabled { get { return enabledFlag && go != null && go.activeInHierarchy; } }
     }
 
     public class Coroutine
@@ -249,24 +218,13 @@ namespace UnityEngine
         public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(this, c => c.routine == routine); }
         public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, c => c.methodName == methodName); }
         public void StopCoroutine(Coroutine routine) { Engine.StopCoroutines(this, c => c == routine); }
-        public void StopAllCoroutines() { Engine.StopCoroutines(this, c => true); }
-        public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
+        public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time); }
         public void CancelInvoke() { Engine.invokes.RemoveAll(i => i.owner == this); }
         public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(i => i.owner == this && i.method == methodName); }
-        public bool IsInvoking(string methodName) { return Engine.invokes.Any(i => i.owner == this && i.method == methodName); }
-        public bool IsInvoking() { return Engine.invokes.Any(i => i.owner == this); }
-        public static void print(object message) { Debug.Log(message); }
     }
 
     [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property | AttributeTargets.Method)]
     public class HideInInspector : Attribute { }
     [AttributeUsage(AttributeTargets.Field)]
     public class SerializeField : Attribute { }
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-    public class RequireComponent : Attribute { public RequireComponent(Type t) { } }
-    [AttributeUsage(AttributeTargets.Class)]
-    public class AddComponentMenu : Attribute { public AddComponentMenu(string s) { } }
-    [AttributeUsage(AttributeTargets.Class)]
-    public class ExecuteInEditMode : Attribute { }
 }

@@ -6,27 +6,18 @@ namespace UnityEngine
     {
         public Vector3 velocity, angularVelocity, centerOfMass;
         public float mass = 1f, drag, angularDrag = 0.05f, maxAngularVelocity = 7f;
-        public bool isKinematic, useGravity = true, freezeRotation;
+        public bool isKinematic;
         public Vector3 lastForce;
         public void AddForce(Vector3 force) { lastForce = force; }
-        public void AddForce(Vector3 force, ForceMode mode) { lastForce = force; }
-        public void AddRelativeForce(Vector3 force) { lastForce = force; }
-        public void AddTorque(Vector3 torque) { }
         public void Sleep() { velocity = Vector3.zero; angularVelocity = Vector3.zero; }
-        public void WakeUp() { }
     }
-    public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 
     public class Collider : Component
     {
         public bool isTrigger;
         public bool enabled = true;
-        public Rigidbody attachedRigidbody { get { return GetComponent<Rigidbody>(); } }
     }
     public class BoxCollider : Collider { public Vector3 center, size = Vector3.one; }
-    public class SphereCollider : Collider { public Vector3 center; public float radius = 0.5f; }
-    public class CapsuleCollider : Collider { public Vector3 center; public float radius = 0.5f, height = 2f; }
-    public class MeshCollider : Collider { }
 
     public struct JointSpring { public float spring, damper, targetPosition; }
     public struct WheelFrictionCurve { public float extremumSlip, extremumValue, asymptoteSlip, asymptoteValue, stiffness; }
@@ -34,7 +25,7 @@ namespace UnityEngine
 
     public class WheelCollider : Collider
     {
-        public float mass = 1f, radius = 0.5f, suspensionDistance = 0.1f, motorTorque, brakeTorque, steerAngle;
+        public float mass = 1f, radius = 0.5f, suspensionDistance = 0.1f, motorTorque, steerAngle;
         public JointSpring suspensionSpring;
         public WheelFrictionCurve forwardFriction, sidewaysFriction;
         public bool isGrounded { get { return false; } }
@@ -62,8 +53,6 @@ namespace UnityEngine
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance) { hit = new RaycastHit(); return false; }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance, int mask) { hit = new RaycastHit(); return false; }
         public static bool Raycast(Vector3 origin, Vector3 direction, float distance) { return false; }
-        public static void IgnoreLayerCollision(int a, int b, bool ignore) { }
-        public static void IgnoreLayerCollision(int a, int b) { }
     }
 
     public class AudioClip : Object { public float length; }
@@ -72,13 +61,11 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public float volume = 1f, pitch = 1f;
-        public bool playOnAwake = true, loop, mute;
+        public bool playOnAwake = true, loop;
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
         public void Pause() { isPlaying = false; }
-        public void PlayOneShot(AudioClip c) { }
-        public void PlayOneShot(AudioClip c, float v) { }
         void Awake() { if (playOnAwake && clip != null) isPlaying = true; }
     }
 
@@ -103,10 +90,9 @@ namespace UnityEngine
         public Material sharedMaterial = new Material();
         public Material material { get { return sharedMaterial; } set { sharedMaterial = value; } }
         public Material[] materials { get { return new[] { sharedMaterial }; } set { if (value.Length > 0) sharedMaterial = value[0]; } }
-        public bool isVisible { get { return enabled; } }
     }
+
     public class MeshRenderer : Renderer { }
-    public class TrailRenderer : Renderer { public float time; }
 
     public class ParticleSystem : Component
     {
@@ -121,15 +107,11 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public float fieldOfView = 60f;
-        public static Camera main { get { GameObject g = GameObject.FindGameObjectWithTag("MainCamera"); return g == null ? null : g.GetComponent<Camera>(); } }
     }
-    public class Light : Behaviour { public float intensity = 1f; }
 
     public static class Gizmos
     {
         public static Color color;
         public static void DrawSphere(Vector3 center, float radius) { }
-        public static void DrawLine(Vector3 a, Vector3 b) { }
     }
 }

@@ -11,11 +11,9 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get; internal set; }
-        public static float unscaledDeltaTime { get; internal set; }
         public static float fixedDeltaTime = 0.02f;
         public static float time { get; internal set; }
         public static float timeScale = 1f;
-        public static float realtimeSinceStartup { get; internal set; }
         public static int frameCount { get; internal set; }
         internal static float levelLoadTime;
         public static float timeSinceLevelLoad { get { return time - levelLoadTime; } }
@@ -25,7 +23,6 @@ namespace UnityEngine
     {
         public static int width { get; internal set; } = 960;
         public static int height { get; internal set; } = 540;
-        public static int sleepTimeout;
     }
 
     public enum KeyCode { None, Escape, Return, Space, R, LeftArrow, RightArrow, UpArrow, DownArrow, Menu }
@@ -36,11 +33,7 @@ namespace UnityEngine
         public static Vector3 acceleration { get; set; }
         public static bool GetKeyDown(KeyCode k) { return keysDown.Contains(k); }
         public static bool GetKey(KeyCode k) { return keysDown.Contains(k); }
-        public static int touchCount { get { return 0; } }
-        public static Vector3 mousePosition { get; set; }
         public static bool GetMouseButton(int b) { return false; }
-        public static bool GetMouseButtonDown(int b) { return false; }
-        public static bool GetMouseButtonUp(int b) { return false; }
         public static float GetAxis(string axis) { return 0f; }
     }
 
@@ -48,8 +41,6 @@ namespace UnityEngine
     {
         public static bool quiet;
         public static void Log(object message) { if (!quiet) Console.Error.WriteLine(message); }
-        public static void LogWarning(object message) { Log(message); }
-        public static void LogError(object message) { Log(message); }
     }
 
     public static class PlayerPrefs
@@ -85,9 +76,6 @@ namespace UnityEngine
             File.WriteAllText(file, sb.ToString(), Encoding.UTF8);
         }
 
-        public static bool HasKey(string key) { return values.ContainsKey(key); }
-        public static void DeleteKey(string key) { values.Remove(key); }
-        public static void DeleteAll() { values.Clear(); }
         public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int def) { object v; return values.TryGetValue(key, out v) && v is int ? (int)v : def; }
         public static float GetFloat(string key) { return GetFloat(key, 0f); }
@@ -113,14 +101,12 @@ namespace UnityEngine
             cache[path] = o;
             return o;
         }
-        public static T Load<T>(string path) where T : Object { return Load(path) as T; }
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation { isDone = true, progress = 1f }; }
     }
 
     public static class Application
     {
         public static string loadedLevelName { get; internal set; } = "";
-        public static bool isPlaying { get { return true; } }
         public static void LoadLevel(string name) { Engine.pendingScene = name; }
         public static AsyncOperation LoadLevelAsync(string name)
         {
@@ -128,7 +114,6 @@ namespace UnityEngine
             Engine.pendingAsync = op;
             return op;
         }
-        public static void Quit() { PlayerPrefs.Save(); }
     }
 
     public class YieldInstruction { }
@@ -138,13 +123,11 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
     public sealed class WaitForFixedUpdate : YieldInstruction { }
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
     public class AsyncOperation : YieldInstruction
     {
         internal string sceneName;
         public float progress { get; internal set; }
         public bool isDone { get; internal set; }
-        public bool allowSceneActivation = true;
     }
 }
 
