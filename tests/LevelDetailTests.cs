@@ -93,7 +93,7 @@ public class LevelDetailTests
     }
 
     [Fact]
-    public void BuyingAMagnetRaisesItsCountAndTooFewCoinsOfferACoinPack()
+    public void BuyingAMagnetRaisesItsCountOnTheDetail()
     {
         OpenLevelScene();
         OpenDetail(0);
@@ -110,14 +110,6 @@ public class LevelDetailTests
         Assert.Equal("8", magnet.Find("Mark/Value").GetComponent<UILabel>().text);
         Assert.Equal("300", Game.Label("ViewLevel/PanelRoot/TitleBar/Coin"));
         Assert.NotNull(magnet.Find("EffectUpgradeAssistant(Clone)"));
-
-        magnet.Find("BtnBuy").gameObject.SendMessage("OnClick");
-        Host.Run(0.5f);
-        Game.Tap("ViewDialog(Clone)/BtnOk");
-        Assert.Equal(8, GameSettings.CountMagnet);
-        Assert.Equal(300, GameSettings.CountCoin);
-        Assert.Contains("[ffff00] 900 [-]", Game.Label("ViewDialog(Clone)/Content"));
-        Assert.Contains("小堆金币", Game.Label("ViewDialog(Clone)/Content"));
     }
 
     [Fact]

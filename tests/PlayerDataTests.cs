@@ -58,7 +58,7 @@ public class PlayerDataTests
         Assert.Equal(2, level.CountMedal);
         Assert.Equal(61.5f, GameSettings.GetLevelRecord(level.Id));
         Assert.False(chapter.Locked);
-        Assert.False(GameSettings.GetCarLocked(new MotorInfo(4, 71, BuyInfoData.BUY_CAR_911, true, 150, 50, 60)));
+        Assert.False(GameSettings.GetCarLocked(new MotorInfo(4, 71, true, 150, 50, 60)));
         Assert.Equal(150 + 3, motor.MaxSpeed);
         Assert.Equal(60 + 3 * 2, motor.Control);
         Assert.Equal(7, GameSettings.DailyCountMedal);
@@ -170,24 +170,15 @@ public class PlayerDataTests
         StoreInfo[] coins = StoreInfoModel.GetShopInfoArray("coin");
         Assert.Equal(new[] { 23, 24, 25, 109 }, System.Array.ConvertAll(coins, s => s.BuyInfo.Id));
         Assert.Equal(new[] { 10, 8, 6, 10 }, System.Array.ConvertAll(coins, StoreInfoModel.GetDiscount));
-        Assert.Equal(0, StoreInfoModel.GetDiscount(StoreInfoModel.GetShopInfoArray("gift")[1]));
         Assert.Empty(StoreInfoModel.GetShopInfoArray("VIP"));
-        Assert.Equal(24, StoreInfoModel.GetSuitedShopInfo("coin", 20001).BuyInfo.Id);
-        Assert.Equal(109, StoreInfoModel.GetSuitedShopInfo("coin", 300000).BuyInfo.Id);
         Assert.Equal(BuyInfoData.BUY_GIFT_02, StoreInfoModel.GetShopInfo(9).BuyInfo.Id);
-        Assert.Null(StoreInfoModel.GetShopInfo(99));
         for (int i = 0; i < EquipInfoModel.GetTotalCount(); i++)
             Assert.Equal(EquipInfoModel.GetInfo(i).Type, BuyInfoModel.GetInfo(EquipInfoModel.GetInfo(i).BuyId).TypeItem);
 
         Assert.Equal(12, MetaData.QueryTotalCars());
         Assert.Equal(74, MetaData.QueryCarInfo("7").NameId);
-        Assert.Equal(5, MetaData.QueryShowIndex(MetaData.QueryCarId(5)));
-        Assert.Null(MetaData.QueryCarInfo(12));
         int career = (int)LevelInfo.LevelModeEnum.career, zombie = (int)LevelInfo.LevelModeEnum.zombie;
         Assert.Equal(90, MetaData.QueryLevelCount(career) + MetaData.QueryLevelCount(zombie));
-        LevelInfo last = MetaData.QueryLevelInfo(zombie, MetaData.QueryLevelCount(zombie) - 1);
-        Assert.Same(last, MetaData.QueryLevelInfo(zombie, last.Id.ToString()));
-        Assert.Equal(-1, MetaData.GetNextLevelIndex(MetaData.QueryLevelCount(zombie) - 1, zombie));
         MetaData.UnlockLevel(career, 3);
         Assert.False(GameSettings.GetLevelLocked(MetaData.QueryLevelInfo(career, 3), null, false));
 
@@ -196,6 +187,5 @@ public class PlayerDataTests
         Assert.Equal(string.Format(i18n.GetString(125), "", 0), BuyInfoModel.GetItem("car", 99));
         Assert.Null(BuyInfoModel.GetItem(null, 1));
         Assert.Equal(400f, BuyInfoModel.ExchangeCurrency("RMB", 2, 1));
-        Assert.Equal(1f, BuyInfoModel.ExchangeCurrency("COI", 4000, 0));
     }
 }

@@ -9,7 +9,6 @@ public class ChapterInfoData
 	public const int CHAPTER_7 = 7;
 	public const int CHAPTER_8 = 8;
 	public const int CHAPTER_9 = 9;
-	public const int _ID_MAX = 9;
 	
 	public static readonly ChapterInfo[] datas = new ChapterInfo[]{
 	new ChapterInfo(CHAPTER_1, 79, -1, 20),

@@ -2,11 +2,6 @@ public class GiftInfo
 {
 	private int id;
 	
-	public GiftInfo(int id)
-	{
-		this.id = id;
-	}
-	
 	public int Id
 	{
 		get

@@ -2,7 +2,6 @@ public class LevelInfoData
 {
 	public const int LEVEL_GUIDE = 0;
 	public const int LEVEL_TEST = 90;
-	public const int _ID_MAX = 91;
 	
 	private static readonly string CAREER = LevelInfo.LevelModeEnum.career.ToString();
 	private static readonly string ZOMBIE = LevelInfo.LevelModeEnum.zombie.ToString();
@@ -11,11 +10,11 @@ public class LevelInfoData
 	
 	//比赛模式，按GameMode顺序
 	public static readonly ModeInfo[] modes = new ModeInfo[]{
-	new ModeInfo(GameMode.Rank, 87, "Motor_Mode_01"),
-	new ModeInfo(GameMode.Time, 88, "Motor_Mode_02"),
-	new ModeInfo(GameMode.Impact, 89, "Motor_Mode_03"),
-	new ModeInfo(GameMode.Coin, 90, "Motor_Mode_04"),
-	new ModeInfo(GameMode.Survivor, 91, "Motor_Mode_05"),
+	new ModeInfo(87, "Motor_Mode_01"),
+	new ModeInfo(88, "Motor_Mode_02"),
+	new ModeInfo(89, "Motor_Mode_03"),
+	new ModeInfo(90, "Motor_Mode_04"),
+	new ModeInfo(91, "Motor_Mode_05"),
 	};
 	
 	//id, 赛季, 归属, 模式, 地图, 指定赛车, 过关条件, 三星, 二星, 一星, 奖励, 参赛车辆, 是否生涯关卡

@@ -1,26 +1,12 @@
 public class ModeInfo
 {
-	private int id;
 	private int nameId;
 	private string img1;
 	
-	public ModeInfo(int id, int nameId, string img1)
+	public ModeInfo(int nameId, string img1)
 	{
-		this.id = id;
 		this.nameId = nameId;
 		this.img1 = img1;
-	}
-	
-	public int Id
-	{
-		get
-		{
-			return id;
-		}
-		set
-		{
-			id = value;
-		}
 	}
 	
 	public int NameId

@@ -7,7 +7,6 @@ public class MotorInfo
 	
 	private int id;
 	private int nameId;
-	private int buyId;
 	private bool locked;
 	private float baseMaxSpeed;
 	private float baseAccele;
@@ -18,11 +17,10 @@ public class MotorInfo
 	private float control;
 	private int paintCurrent = 0;
 	
-	public MotorInfo(int id, int nameId, int buyId, bool locked, float baseMaxSpeed, float baseAccele, float baseControl)
+	public MotorInfo(int id, int nameId, bool locked, float baseMaxSpeed, float baseAccele, float baseControl)
 	{
 		this.id = id;
 		this.nameId = nameId;
-		this.buyId = buyId;
 		this.locked = locked;
 		this.baseMaxSpeed = baseMaxSpeed;
 		this.baseAccele = baseAccele;
@@ -53,18 +51,6 @@ public class MotorInfo
 		set
 		{
 			nameId = value;
-		}
-	}
-	
-	public int BuyId
-	{
-		get
-		{
-			return buyId;
-		}
-		set
-		{
-			buyId = value;
 		}
 	}
 	
@@ -104,15 +90,6 @@ public class MotorInfo
 		get
 		{
 			return control;
-		}
-	}
-	
-	//当前涂装
-	public int PaintCurrent
-	{
-		get
-		{
-			return paintCurrent;
 		}
 	}
 	

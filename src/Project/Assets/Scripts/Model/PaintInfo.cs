@@ -3,12 +3,6 @@ public class PaintInfo
 	private int id;
 	private bool locked;
 	
-	public PaintInfo(int id, bool locked)
-	{
-		this.id = id;
-		this.locked = locked;
-	}
-	
 	public int Id
 	{
 		get

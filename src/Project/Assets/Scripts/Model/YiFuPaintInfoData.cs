@@ -10,7 +10,6 @@ public class YiFuPaintInfoData
 	public const int YIFUPAINT_BASEIC08 = 7;
 	public const int YIFUPAINT_BASEIC09 = 8;
 	public const int YIFUPAINT_BASEIC10 = 9;
-	public const int _ID_MAX = 10;
 	
 	//车衣：第一件免费，其余购买解锁(BUY_YIFUPAINT_BASEIC02-10)
 	public static readonly YiFuPaintInfo[] datas = new YiFuPaintInfo[]{
