@@ -11,7 +11,7 @@ public class RaceTests
         Host.SetScreen(height * 16 / 9, height);
         LevelInfo level = LevelInfoModel.GetLevelInfoById(0);
         RaceManager.StartLevel(RaceConfig.GetLevelConfig(level), new VehicleInfo(true, GameSettings.HeroName, GameSettings.HeroHead, MotorInfoModel.GetSelected()), level.PlayerArray.Length);
-        Host.Step(1 / 30f);
+        for (int i = 0; i < 30 && GameObject.Find("RaceResource") == null; i++) Host.Step(1 / 30f);
         GameObject.Find("RaceResource").GetComponent<Track>().enabled = false;
         Host.Run(3.5f);
         Assert.Equal(RaceStatus.Running, RaceManager.instance.Status);

@@ -1,7 +1,7 @@
 using System.Collections;
 using UnityEngine;
 
-//比赛管理：加载地图，创建摄像机、赛车和比赛界面，倒计时开始，玩车到达终点后显示结果
+//比赛管理：经Loading场景加载地图，创建摄像机、赛车和比赛界面，倒计时开始，玩车到达终点后显示结果
 public class RaceManager : MonoBehaviour
 {
 	private const int COUNT_DOWN = 3;
@@ -12,6 +12,7 @@ public class RaceManager : MonoBehaviour
 	private const string WAYPOINTS_NAME = "WayPoints";     //它下面按顺序排列的路点
 	private const string CAMERA_PATH = "Prefabs/Race/_RacmeCamera";
 	private const string UI_PATH = "Prefabs/Race/RaceUI";
+	private const string LOADING_SCENE = "LoadingScene";     //地图经Loading场景加载
 
 	public static RaceManager instance;
 	public static LevelConfig levelConfig;      //当前关卡配置
@@ -85,7 +86,8 @@ public class RaceManager : MonoBehaviour
 		RaceConfig.raceMode = config.info.Belong;
 		RaceConst.IsNewGuideLevel = config.info.Id == LevelInfoData.LEVEL_GUIDE
 			&& GameSettings.GuideFinishedOne != (int)GameSettings.SwitchEnum.ON;
-		Application.LoadLevel(config.mapName);
+		Constant.SceneName2Load = config.mapName;
+		Application.LoadLevel(LOADING_SCENE);
 	}
 
 	public static int GetPlayerCount()
