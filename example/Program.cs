@@ -3,7 +3,7 @@ using System.Globalization;
 using UnityEngine;
 
 // The host: plays the Unity player for the game. It loads the main scene, steps frames, prints the screen
-// and reads commands from standard input: click <path>, wait <seconds>, screen, quit.
+// and reads commands from standard input: click <path>, wait <seconds>, touch <x> <y> <seconds>, screen, quit.
 public static class Program
 {
     public static void Main(string[] args)
@@ -33,6 +33,16 @@ public static class Program
                         if (!float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) { Console.WriteLine("wait takes a number of seconds"); break; }
                         Host.Run(seconds);
                         break;
+                    case "touch":
+                        string[] t = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                        float x, y, held;
+                        if (t.Length != 3 || !float.TryParse(t[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
+                            || !float.TryParse(t[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y)
+                            || !float.TryParse(t[2], NumberStyles.Float, CultureInfo.InvariantCulture, out held)) { Console.WriteLine("touch takes x, y and seconds"); break; }
+                        Host.SetTouches(new Vector2(x, y));
+                        Host.Run(held);
+                        Host.SetTouches();
+                        break;
                     case "screen":
                         Console.Write(Host.Screen());
                         break;
@@ -40,7 +50,7 @@ public static class Program
                         PlayerPrefs.Save();
                         return;
                     default:
-                        Console.WriteLine("Commands: click <path>, wait <seconds>, screen, quit");
+                        Console.WriteLine("Commands: click <path>, wait <seconds>, touch <x> <y> <seconds>, screen, quit");
                         break;
                 }
             }

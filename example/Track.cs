@@ -1,13 +1,14 @@
 using UnityEngine;
 
-// A race map is the host's part: a blank ring of waypoints with a blank map texture, a coin and a nitro prop
-// on the road, and the race prefab. Track also stands in for the physics, which moves nothing here:
-// while the race runs it moves each motor along the ring at its speed and sends a motor passing a prop
-// the trigger message that the physics would send.
+// A race map is the host's part: a blank ring of waypoints with a blank map texture, a row of coins and a nitro
+// prop on the road, and the race prefab. Track also stands in for the physics, which moves nothing here:
+// while the race runs it moves each motor along the ring at its speed, and sends the trigger messages that the
+// physics would send: to a motor passing a prop, and to the hero running into the head of an AI motor it overtakes.
 public class Track : MonoBehaviour
 {
     public const int Points = 16;
     public const float Radius = 100f;
+    public const int Coins = 85;            // as many as the richest Coin level's three medals ask
     public static float heroSpeed = 30f;    // units a second; the others run a little slower
     public float[] speeds;
     private float[] travelled;
@@ -33,7 +34,7 @@ public class Track : MonoBehaviour
         GameObject props = new GameObject("Props");
         props.transform.parent = map.transform;
         resource.propPointContainer = props.AddComponent<PropPointContainer>();
-        Prop(props, "Coin", 13, "Untagged", 2.5f);
+        for (int i = 0; i < Coins; i++) Prop(props, "Coin", 13, "Untagged", 2.5f + i * (float)Points / Coins);
         Prop(props, "Nitro", 12, "PropNitro", 5.5f);
         map.AddComponent<Track>();
         Object.Instantiate(Resources.Load("Prefabs/Race/RaceManager"));
@@ -78,6 +79,8 @@ public class Track : MonoBehaviour
             }
         }
         float perPoint = 2 * Mathf.PI * Radius / Points;
+        int hero = System.Array.IndexOf(motors, race.racer);
+        float[] before = (float[])travelled.Clone();
         for (int i = 0; i < motors.Length; i++)
         {
             if (motors[i].register.finished)
@@ -90,12 +93,23 @@ public class Track : MonoBehaviour
             Transform t = motors[i].transform;
             t.rotation = Quaternion.LookRotation(ahead);
             t.position = Point(at) + t.right * lanes[i];
+            motors[i].rigidbody.velocity = ahead * speeds[i];
             foreach (Transform prop in race.Resource.propPointContainer.transform)
             {
                 if (prop.gameObject.activeSelf && Vector3.Distance(prop.position, t.position) < 10f)
                 {
                     motors[i].SendMessage("OnTriggerEnter", prop.GetComponent<Collider>());
                 }
+            }
+        }
+        for (int i = 0; i < motors.Length; i++)
+        {
+            // abreast (as they start) counts as behind
+            if (i != hero && before[hero] < before[i] + 0.01f && travelled[hero] >= travelled[i] + 0.01f)
+            {
+                Collider head = motors[i].transform.Find("Body/HeadBox").GetComponent<Collider>();
+                race.racer.SendMessage("OnTriggerEnter", head);
+                race.racer.SendMessage("OnTriggerExit", head);
             }
         }
     }

@@ -5,9 +5,9 @@ using Xunit;
 public class RaceTests
 {
     // Starts level 1-1 as the level detail does, on the host's map with its physics stand-in stopped, and runs the countdown.
-    static RaceManager Race(int height = 540)
+    static RaceManager Race(int height = 540, bool newPlayer = true)
     {
-        Game.Start();
+        if (newPlayer) Game.Start();
         Host.SetScreen(height * 16 / 9, height);
         LevelInfo level = LevelInfoModel.GetLevelInfoById(0);
         RaceManager.StartLevel(RaceConfig.GetLevelConfig(level), new VehicleInfo(true, GameSettings.HeroName, GameSettings.HeroHead, MotorInfoModel.GetSelected()), level.PlayerArray.Length);
@@ -77,7 +77,7 @@ public class RaceTests
         Assert.Equal(RaceStatus.Stoped, race.Status);
         Assert.True(hero.finished);
         Assert.Equal(RaceManager.levelConfig.circles, hero.currentLap + hero.reachCounter);
-        Assert.Equal(1, hero.coins);
+        Assert.Equal(Track.Coins, hero.coins);
         Assert.True(race.racer.powerShift > 33f);
         RaceRegister[] ranked = (RaceRegister[])typeof(RaceManager).GetMethod("GetRankedRegisters", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(race, null);
         Assert.Equal(new[] { race.motors[3].register, hero, race.motors[1].register, race.motors[2].register }, ranked);
@@ -231,5 +231,91 @@ public class RaceTests
         Assert.True(Vector3.Distance(new Vector3(0, 0.1f, -1f), map.GetChild(0).localPosition) < 0.01f);
         Assert.False(map.GetChild(1).gameObject.activeSelf);
         Assert.False(map.GetChild(2).gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void WithKeysATouchInATurnRectSteersTheHeroThatWay()
+    {
+        MotorControl hero = Race().racer;
+        Host.SetTouches(new Vector2(90, 90));
+        Host.Step(1 / 30f);
+        Assert.True(hero.steer < 0);
+        Host.SetTouches(new Vector2(480, 90), new Vector2(870, 170));
+        Host.Step(1 / 30f);
+        Assert.True(hero.steer > 0);
+        Host.SetTouches(new Vector2(90, 200));
+        Host.Step(1 / 30f);
+        Assert.Equal(0f, hero.steer);
+    }
+
+    [Fact]
+    public void WithGravityOnAPhoneWithASensorTheTiltSteersTheHero()
+    {
+        Game.Start();
+        PlayerPrefs.SetInt("control_way", (int)GameSettings.ControlWayEnum.GRAVITY);
+        Game.Restart();
+        GameSettings.GravitySensorEnable = false;
+        Input.acceleration = new Vector3(-0.3f, -0.9f, 0f);
+        MotorControl hero = Race(540, false).racer;
+        Host.SetTouches(new Vector2(870, 90));
+        Host.Step(1 / 30f);
+        Assert.Equal(-0.3f, hero.steer, 3);
+    }
+
+    [Fact]
+    public void NitroButtonFiresTheHerosNitroUntilItRunsOut()
+    {
+        RaceManager race = Race();
+        MotorPlayer hero = race.racer;
+        Assert.Equal("33", Game.Label("RaceUI(Clone)/BtnNitro/Count"));
+        hero.rigidbody.velocity = hero.transform.forward * Track.heroSpeed;
+        Game.Tap("RaceUI(Clone)/BtnNitro");
+        Assert.True(hero.shift);
+        Assert.InRange(int.Parse(Game.Label("RaceUI(Clone)/BtnNitro/Count")), 20, 32);
+        Host.Run(4f);
+        Assert.False(hero.shift);
+        Assert.Equal("0", Game.Label("RaceUI(Clone)/BtnNitro/Count"));
+        Game.Tap("RaceUI(Clone)/BtnNitro");
+        Assert.False(hero.shift);
+    }
+
+    [Fact]
+    public void ItemButtonsSpendTheBoughtItemsAndStartTheirEffectOnTheHero()
+    {
+        RaceManager race = Race();
+        MotorPlayer hero = race.racer;
+        int bullets = GameSettings.CountBullet, supers = GameSettings.CountSuper, magnets = GameSettings.CountMagnet;
+        Assert.Equal(bullets.ToString(), Game.Label("RaceUI(Clone)/BtnBullet/Count"));
+        Collider[] heads = new Collider[race.motors.Length];
+        for (int i = 1; i < heads.Length; i++) heads[i] = race.motors[i].transform.Find("Body/HeadBox").GetComponent<Collider>();
+        hero.SendMessage("OnTriggerEnter", heads[1]);
+        hero.SendMessage("OnTriggerExit", heads[1]);
+        Assert.Equal(0, hero.register.destoryCars);
+
+        Game.Tap("RaceUI(Clone)/BtnBullet");
+        Assert.True(hero.attack);
+        Assert.True(hero.dashShift);
+        Assert.Equal((bullets - 1).ToString(), Game.Label("RaceUI(Clone)/BtnBullet/Count"));
+        Assert.Equal(bullets - 1, PlayerPrefs.GetInt("count_bullet"));
+        hero.SendMessage("OnTriggerEnter", heads[1]);
+        hero.SendMessage("OnTriggerExit", heads[1]);
+        hero.SendMessage("OnTriggerEnter", heads[2]);
+        Assert.Equal(2, hero.register.destoryCars);
+        Host.Run(3f);
+        Assert.False(hero.attack);
+
+        Game.Tap("RaceUI(Clone)/BtnSuper");
+        Assert.Equal(3, hero.crashPower);
+        Assert.True(hero.shift);
+        Assert.Equal(supers - 1, PlayerPrefs.GetInt("count_super"));
+        hero.SendMessage("OnTriggerEnter", heads[3]);
+        Assert.Equal(3, hero.register.destoryCars);
+
+        Game.Tap("RaceUI(Clone)/BtnMagnet");
+        Assert.Equal(magnets - 1, PlayerPrefs.GetInt("count_magnet"));
+        GameSettings.CountBullet = 0;
+        Game.Tap("RaceUI(Clone)/BtnBullet");
+        Assert.False(hero.attack);
+        Assert.Equal("0", Game.Label("RaceUI(Clone)/BtnBullet/Count"));
     }
 }

@@ -205,4 +205,33 @@ public class ResultTests
         Assert.Equal("CarScene", Application.loadedLevelName);
         Assert.True(CarController.showAfterWinTest);
     }
+
+    [Fact]
+    public void ImpactLevelIsLostWithoutAnItemAndWonByDestroyingMotorsInAttack()
+    {
+        Game.Start();
+        StartLevel(2);
+        RunToResult();
+        Assert.Equal("img_lose_title", Title());
+        Assert.Equal("本次成绩：撞毁 0 辆车", Game.Label(View + "/Result"));
+
+        Game.Tap(View + "/BtnRetry");
+        Game.Tap("RaceUI(Clone)/BtnBullet");
+        RunToResult();
+        Assert.Equal("img_win_title", Title());
+        Assert.Equal("本次成绩：撞毁 5 辆车", Game.Label(View + "/Result"));
+        Assert.False(LevelInfoModel.GetLevelInfoById(3).LockedLevel);
+    }
+
+    [Fact]
+    public void CoinLevelIsWonOnTheCoinsOfTheMap()
+    {
+        Game.Start();
+        StartLevel(3);
+        RunToResult();
+        Assert.Equal("img_win_title", Title());
+        Assert.Equal(3, Medals());
+        Assert.Equal("本次成绩：捡取 85 金币", Game.Label(View + "/Result"));
+        Assert.False(LevelInfoModel.GetLevelInfoById(4).LockedLevel);
+    }
 }

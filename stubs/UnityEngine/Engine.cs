@@ -270,6 +270,12 @@ namespace UnityEngine
         public static void LoadScene(string name) { Engine.LoadScene(name); }
 
         public static void Step(float dt) { Engine.Frame(dt); }
+        // The fingers on the screen, in pixels from the bottom left; none lifts them all.
+        public static void SetTouches(params Vector2[] positions)
+        {
+            Input.touches.Clear();
+            foreach (Vector2 p in positions) Input.touches.Add(new Touch { position = p });
+        }
         public static void Run(float seconds, float dt = 1f / 30f)
         {
             for (float t = 0; t < seconds - 1e-5f; t += dt) Engine.Frame(dt);
@@ -287,6 +293,7 @@ namespace UnityEngine
             PlayerPrefs.file = null;
             Input.acceleration = Vector3.zero;
             Input.keysDown.Clear();
+            Input.touches.Clear();
             Application.loadedLevelName = "";
             NGUITools.soundVolume = 1f;
             SDKManager.Instance.answerPaid = false;

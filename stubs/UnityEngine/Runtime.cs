@@ -27,10 +27,18 @@ namespace UnityEngine
 
     public enum KeyCode { None, Escape, Return, Space, R, LeftArrow, RightArrow, UpArrow, DownArrow, Menu }
 
+    public struct Touch
+    {
+        public Vector2 position;
+    }
+
     public static class Input
     {
         internal static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
+        internal static readonly List<Touch> touches = new List<Touch>();
         public static Vector3 acceleration { get; set; }
+        public static int touchCount { get { return touches.Count; } }
+        public static Touch GetTouch(int index) { return touches[index]; }
         public static bool GetKeyDown(KeyCode k) { return keysDown.Contains(k); }
         public static bool GetKey(KeyCode k) { return keysDown.Contains(k); }
         public static bool GetMouseButton(int b) { return false; }

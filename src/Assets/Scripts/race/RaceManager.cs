@@ -131,6 +131,7 @@ public class RaceManager : MonoBehaviour
 			{
 				racer = motorObject.AddComponent<MotorPlayer>();
 				racer.sound = sound;
+				racer.raceUI_NGUI = raceUI;
 				motors[i] = racer;
 				racer.Setup(heroInfo.motorInfo.Id, heroInfo, this, false);
 			}

@@ -24,7 +24,7 @@ public class TCarTest : MonoBehaviour
 			return 0;
 		}
 		struck = true;
-		rigidbody.AddForce(other.transform.TransformDirection(forceSum));
+		transform.root.rigidbody.AddForce(other.transform.TransformDirection(forceSum));
 		other.register.destoryCars++;
 		return 1;
 	}
