@@ -20,6 +20,11 @@ public class CarController : AbstractController, SettingController.SettingChange
 		carView.btnTask.SetDelegate(ShowTask);
 		carView.btnSetting.SetDelegate(ShowSetting);
 		carView.btnTest.SetDelegate(ShowTestDrive);
+		if (showAfterWinTest)
+		{
+			showAfterWinTest = false;
+			ShowTestDrive(null);
+		}
 	}
 
 	private void ShowLevelModel(GameObject button)
@@ -39,6 +44,11 @@ public class CarController : AbstractController, SettingController.SettingChange
 
 	private void ShowTestDrive(GameObject button)
 	{
+		if (GameSettings.HasTestChance < 0)
+		{
+			ToastWidget.Toast(i18n.GetString(348));
+			return;
+		}
 		if (GameSettings.TestCarId < 0)
 		{
 			GameSettings.RecoverTestChance();
