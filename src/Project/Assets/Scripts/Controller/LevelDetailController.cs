@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class LevelDetailController : AbstractController
 {
-	private TestDriveView levelDetailView;
+	private LevelDetailView levelDetailView;
 	private LevelView levelView;
 	private UIEventListener.VoidDelegate delShowCarSelect = null;
     private AbstractController controller;
 	void Awake()
 	{
-		levelDetailView = GetComponent<TestDriveView>();
+		levelDetailView = GetComponent<LevelDetailView>();
 	}
 
 	// Use this for initialization

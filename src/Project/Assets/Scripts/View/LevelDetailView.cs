@@ -111,3 +111,14 @@ public class TestDriveView : AbstractView
 	}
 	
 }
+
+public class LevelDetailView : TestDriveView
+{
+	public new void SetLevelInfo(LevelInfo info)
+	{
+		base.SetLevelInfo(info);
+		if(info.Belong.Equals(LevelInfo.LevelModeEnum.career.ToString())){
+			labelChapter.text = i18n.GetString(info.ChapterInfo.NameId) + " " + info.SerialNum;
+		}
+	}
+}
