@@ -82,6 +82,7 @@ public class ResultTests
 
         int coins = GameSettings.CountCoin;
         TapLevel(1);
+        Assert.Equal("赛季一：新手上路 1-2", Game.Label(Detail + "/Chapter"));
         Game.Tap(Detail + "/BtnChoose");
         RunToResult();
         picked = Picked();
@@ -203,6 +204,30 @@ public class ResultTests
         Game.Tap("ViewGift(Clone)/BtnClose");
         Host.Run(1);
         Assert.Equal("CarScene", Application.loadedLevelName);
-        Assert.True(CarController.showAfterWinTest);
+        Assert.Equal("豪车试驾2", Game.Label("ViewLevelHao(Clone)/Chapter"));
+    }
+
+    [Fact]
+    public void SecondTestDriveSpendsTheChanceAndTheMainScreenRefusesAThird()
+    {
+        Game.Start();
+        Game.Tap("BtnTest");
+        Game.Tap("ViewLevelHao(Clone)/BtnChoose");
+        Game.Restart();
+        Game.Tap("BtnTest");
+        Game.Tap("ViewLevelHao(Clone)/BtnChoose");
+        RunToResult();
+        Assert.Equal("礼包推荐", Game.Label(View + "/BtnRetry/Label"));
+        Game.Tap(View + "/BtnRetry");
+        Game.Tap("ViewGift(Clone)/BtnClose");
+        Host.Run(1);
+        Assert.Equal("CarScene", Application.loadedLevelName);
+        Assert.Null(GameObject.Find("ViewLevelHao(Clone)"));
+        Assert.StartsWith("您今天的试驾机会已经用完！", Game.Label("ViewToast(Clone)/Content"));
+
+        Game.Restart();
+        Game.Tap("BtnTest");
+        Assert.Null(GameObject.Find("ViewLevelHao(Clone)"));
+        Assert.StartsWith("您今天的试驾机会已经用完！", Game.Label("ViewToast(Clone)/Content"));
     }
 }
