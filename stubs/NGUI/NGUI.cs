@@ -6,13 +6,13 @@ using UnityEngine;
 
 public class UIWidget : MonoBehaviour
 {
-    public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
+    public enum Pivot { Center }
     public Color color = Color.white;
     public Pivot pivot = Pivot.Center;
     public int width = 100;
     public int height = 100;
     public int depth;
-    public float alpha { get { return color.a; } set { color.a = value; } }
+    public float alpha { set { color.a = value; } }
 }
 
 public class UISprite : UIWidget
@@ -100,7 +100,6 @@ public class UIToggle : MonoBehaviour
 public class UICenterOnChild : MonoBehaviour
 {
     public Transform closestObj;
-    public GameObject centeredObject;
 
     // Moves the scrolled panel so that the chosen child (or the one nearest the centre) sits in the middle.
     public void Recenter()
@@ -117,7 +116,6 @@ public class UICenterOnChild : MonoBehaviour
             }
         }
         if (target == null) return;
-        centeredObject = target.gameObject;
         Transform panel = transform.parent;
         if (panel == null) return;
         Vector3 offset = transform.localPosition + target.localPosition;

@@ -9,7 +9,6 @@ public class SDKManager
     public static readonly SDKManager Instance = new SDKManager();
     internal bool answerPaid;
     public object lastGood;
-    public bool adsShown;
 
     public void AnswerPaidForTest(bool paid) { answerPaid = paid; }
 
@@ -24,5 +23,5 @@ public class SDKManager
         }
     }
 
-    public void ShowAds(bool show) { adsShown = show; }
+    public void ShowAds(bool show) { }
 }

@@ -156,9 +156,9 @@ namespace UnityEngine
             invokes.Add(new InvokeItem { owner = owner, method = method, at = Time.time + time });
         }
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
-            Coroutine co = new Coroutine { routine = routine, owner = owner, methodName = methodName };
+            Coroutine co = new Coroutine { routine = routine, owner = owner };
             Advance(co);
             if (!co.done) coroutines.Add(co);
             return co;
@@ -173,7 +173,7 @@ namespace UnityEngine
         {
             if (co.routine == null || !co.routine.MoveNext()) { co.done = true; return; }
             object y = co.routine.Current;
-            if (y is IEnumerator) co.waitingOn = StartCoroutine(co.owner, (IEnumerator)y, null);
+            if (y is IEnumerator) co.waitingOn = StartCoroutine(co.owner, (IEnumerator)y);
             else if (y is Coroutine) co.waitingOn = (Coroutine)y;
             else if (y is WaitForSeconds) co.wait = Time.time + ((WaitForSeconds)y).seconds;
             else co.wait = y;
@@ -261,7 +261,6 @@ namespace UnityEngine
     {
         public static string PrefsFile
         {
-            get { return PlayerPrefs.file; }
             set { PlayerPrefs.file = value; PlayerPrefs.Load(); }
         }
 

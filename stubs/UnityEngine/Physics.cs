@@ -7,8 +7,7 @@ namespace UnityEngine
         public Vector3 velocity, angularVelocity, centerOfMass;
         public float mass = 1f, drag, angularDrag = 0.05f, maxAngularVelocity = 7f;
         public bool isKinematic;
-        public Vector3 lastForce;
-        public void AddForce(Vector3 force) { lastForce = force; }
+        public void AddForce(Vector3 force) { }
         public void Sleep() { velocity = Vector3.zero; angularVelocity = Vector3.zero; }
     }
 
@@ -19,9 +18,9 @@ namespace UnityEngine
     }
     public class BoxCollider : Collider { public Vector3 center, size = Vector3.one; }
 
-    public struct JointSpring { public float spring, damper, targetPosition; }
-    public struct WheelFrictionCurve { public float extremumSlip, extremumValue, asymptoteSlip, asymptoteValue, stiffness; }
-    public struct WheelHit { public Vector3 point, normal, forwardDir, sidewaysDir; public float force, forwardSlip, sidewaysSlip; public Collider collider; }
+    public struct JointSpring { public float spring, damper; }
+    public struct WheelFrictionCurve { public float extremumSlip, asymptoteSlip, asymptoteValue, stiffness; }
+    public struct WheelHit { public Vector3 point, normal; }
 
     public class WheelCollider : Collider
     {
@@ -33,7 +32,7 @@ namespace UnityEngine
         public bool GetGroundHit(out WheelHit hit) { hit = new WheelHit(); return false; }
     }
 
-    public struct ContactPoint { public Vector3 point, normal; public Collider thisCollider, otherCollider; }
+    public struct ContactPoint { public Vector3 point; }
 
     public class Collision
     {
@@ -41,18 +40,13 @@ namespace UnityEngine
         public Vector3 relativeVelocity;
         public GameObject gameObject;
         public Rigidbody rigidbody { get { return gameObject == null ? null : gameObject.GetComponent<Rigidbody>(); } }
-        public Collider collider { get { return gameObject == null ? null : gameObject.GetComponent<Collider>(); } }
-        public Transform transform { get { return gameObject == null ? null : gameObject.transform; } }
     }
 
-    public struct RaycastHit { public Vector3 point, normal; public float distance; public Transform transform; public Collider collider; }
+    public struct RaycastHit { public Vector3 point; public Transform transform; }
 
     public static class Physics
     {
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit) { hit = new RaycastHit(); return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance) { hit = new RaycastHit(); return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance, int mask) { hit = new RaycastHit(); return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float distance) { return false; }
     }
 
     public class AudioClip : Object { public float length; }
@@ -65,7 +59,6 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
-        public void Pause() { isPlaying = false; }
         void Awake() { if (playOnAwake && clip != null) isPlaying = true; }
     }
 
@@ -88,8 +81,6 @@ namespace UnityEngine
     {
         public bool enabled = true;
         public Material sharedMaterial = new Material();
-        public Material material { get { return sharedMaterial; } set { sharedMaterial = value; } }
-        public Material[] materials { get { return new[] { sharedMaterial }; } set { if (value.Length > 0) sharedMaterial = value[0]; } }
     }
 
     public class MeshRenderer : Renderer { }
@@ -102,7 +93,6 @@ namespace UnityEngine
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
         public void Simulate(float t) { time = t; }
-        public void Clear() { }
     }
 
     public class Camera : Behaviour

@@ -1,4 +1,4 @@
-// Stand-in for Unity's prefab assets and Instantiate: reads the XML prefab format of DESIGN.md
+// Stand-in for Unity's prefab assets and Instantiate: reads the XML prefab format that README.md describes
 // (one element per GameObject; other elements are components, attributes are fields) and clones object trees,
 // pointing the clone's references into the copy.
 using System;
@@ -180,7 +180,7 @@ namespace UnityEngine
                 foreach (FieldInfo f in t.GetFields(All | BindingFlags.DeclaredOnly))
                 {
                     if (f.IsInitOnly || f.IsLiteral || typeof(Delegate).IsAssignableFrom(f.FieldType) || f.IsDefined(typeof(NonSerializedAttribute))) continue;
-                    bool serialized = engineType || f.IsPublic || f.IsDefined(typeof(SerializeField)) || (from.prefabFields != null && from.prefabFields.Contains(f.Name));
+                    bool serialized = engineType || f.IsPublic || (from.prefabFields != null && from.prefabFields.Contains(f.Name));
                     if (!serialized) continue;
                     f.SetValue(to, Remap(f.GetValue(from), map));
                 }

@@ -25,7 +25,7 @@ namespace UnityEngine
         public static int height { get; internal set; } = 540;
     }
 
-    public enum KeyCode { None, Escape, Return, Space, R, LeftArrow, RightArrow, UpArrow, DownArrow, Menu }
+    public enum KeyCode { Escape, R }
 
     public struct Touch
     {
@@ -40,7 +40,6 @@ namespace UnityEngine
         public static int touchCount { get { return touches.Count; } }
         public static Touch GetTouch(int index) { return touches[index]; }
         public static bool GetKeyDown(KeyCode k) { return keysDown.Contains(k); }
-        public static bool GetKey(KeyCode k) { return keysDown.Contains(k); }
         public static bool GetMouseButton(int b) { return false; }
         public static float GetAxis(string axis) { return 0f; }
     }
@@ -86,9 +85,7 @@ namespace UnityEngine
 
         public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int def) { object v; return values.TryGetValue(key, out v) && v is int ? (int)v : def; }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
         public static float GetFloat(string key, float def) { object v; return values.TryGetValue(key, out v) && v is float ? (float)v : def; }
-        public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string def) { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : def; }
         public static void SetInt(string key, int v) { values[key] = v; }
         public static void SetFloat(string key, float v) { values[key] = v; }
