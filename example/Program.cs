@@ -25,7 +25,7 @@ public static class Program
                 {
                     case "click":
                         if (!Click(arg)) { Console.WriteLine("Nothing to tap at \"" + arg + "\""); break; }
-                        Host.Run(0.5f);
+                        RunShowingPassingScenes(0.5f);
                         Console.Write(Host.Screen());
                         break;
                     case "wait":
@@ -50,6 +50,20 @@ public static class Program
             }
         }
         PlayerPrefs.Save();
+    }
+
+    // Lets the time pass a frame at a time; a scene that comes and goes meanwhile, such as the loading screen,
+    // is printed as it last showed
+    static void RunShowingPassingScenes(float seconds)
+    {
+        string first = Application.loadedLevelName, scene = first, shown = null;
+        for (float t = 0; t < seconds - 1e-5f; t += 1f / 30f)
+        {
+            Host.Step(1f / 30f);
+            if (Application.loadedLevelName != scene && scene != first) Console.Write(shown);
+            scene = Application.loadedLevelName;
+            if (scene != first) shown = Host.Screen();
+        }
     }
 
     // "name#n" in a path taps under the n-th (from 1) of the children so named, e.g. Equip/ItemEquipment(Clone)#3/BtnBuy

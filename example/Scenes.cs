@@ -34,6 +34,8 @@ public static class Scenes
         return go;
     }
 
+    // The scene's background music, playing from the start as a scene's audio source does; the game stops it
+    // when music is off. It is built before the view: all of a scene's objects exist when their Awake runs.
     static void SoundBackground()
     {
         GameObject sound = new GameObject("SoundBackground");
@@ -42,7 +44,7 @@ public static class Scenes
         source.clip = new AudioClip();
         source.loop = true;
         sound.AddComponent<TweenVolume>().enabled = false;
-        if (GameSettings.MusicSwitch > 0) source.Play();
+        source.Play();
     }
 
     static void LoadCar()
@@ -51,14 +53,14 @@ public static class Scenes
         GameObject car = new GameObject("CarShow");
         car.transform.parent = show.transform;
         car.AddComponent<RotateWithMouse>();
-        View("Prefabs/View/ViewCar");
         SoundBackground();
+        View("Prefabs/View/ViewCar");
     }
 
     static void LoadLevel()
     {
-        View("Prefabs/View/ViewLevel");
         SoundBackground();
+        View("Prefabs/View/ViewLevel");
     }
 
     static void LoadLoading()

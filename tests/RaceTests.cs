@@ -36,6 +36,21 @@ public class RaceTests
     }
 
     [Fact]
+    public void ChosenLevelStartsThroughTheLoadingScreen()
+    {
+        Game.Start();
+        Game.Tap("BtnLevel");
+        Game.Tap("ViewLevelModel(Clone)/BtnLevel1");
+        Game.Tap("Levels/ItemLevel(Clone)");
+        Assert.True(Host.Click("ViewLevelDetail(Clone)/BtnChoose"));
+        Host.Step(1 / 30f);
+        Assert.NotNull(GameObject.Find("ViewLoading/Progress"));
+        Host.Run(0.5f);
+        Assert.Null(GameObject.Find("ViewLoading"));
+        Assert.Equal(RaceConfig.GetLevelConfig(LevelInfoModel.GetLevelInfoById(0)).mapName, Application.loadedLevelName);
+    }
+
+    [Fact]
     public void ChosenLevelRacesItsLapsAndOpensTheResultRankedByFinish()
     {
         Game.Start();

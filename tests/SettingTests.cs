@@ -50,6 +50,24 @@ public class SettingTests
     }
 
     [Fact]
+    public void SavedSwitchesOffSilenceTheNextStartItsScenesAndItsRace()
+    {
+        Game.Start();
+        PlayerPrefs.SetInt("music_switch", 0);
+        PlayerPrefs.SetInt("sound_switch", 0);
+        Game.Restart();
+        Assert.False(MusicPlaying());
+        Assert.Equal(0f, NGUITools.soundVolume);
+        Game.Tap("BtnLevel");
+        Game.Tap("ViewLevelModel(Clone)/BtnLevel1");
+        Assert.False(MusicPlaying());
+        Game.Tap("Levels/ItemLevel(Clone)");
+        Game.Tap("ViewLevelDetail(Clone)/BtnChoose");
+        Assert.False(RaceManager.instance.sound.backgroundMusic.isPlaying);
+        Assert.False(RaceManager.instance.sound.skidSound.isPlaying);
+    }
+
+    [Fact]
     public void WithoutGravitySensorTheControlIsKeys()
     {
         Game.Start();

@@ -9,6 +9,12 @@ public class CarController : AbstractController, SettingController.SettingChange
 	void Awake()
 	{
 		GameSettings.LoadData();
+		//The saved switches of the music and the sound, as the settings view applies them
+		if (GameSettings.MusicSwitch != (int)GameSettings.SwitchEnum.ON)
+		{
+			AudioUtil.StopBackgroundMusic();
+		}
+		NGUITools.soundVolume = GameSettings.SoundSwitch;
 	}
 
 	// Use this for initialization

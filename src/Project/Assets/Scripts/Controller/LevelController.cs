@@ -7,6 +7,10 @@ public class LevelController : AbstractController
 	void Awake()
 	{
 		levelView = GetComponent<LevelView>();
+		if (GameSettings.MusicSwitch != (int)GameSettings.SwitchEnum.ON)
+		{
+			AudioUtil.StopBackgroundMusic();
+		}
 	}
 
 	// Use this for initialization
