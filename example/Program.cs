@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Linq;
 using System.Globalization;
 using UnityEngine;
 
@@ -83,11 +85,17 @@ public static class Program
         if (mark < 0) return Host.Click(path);
         int end = path.IndexOf('/', mark);
         int start = path.LastIndexOf('/', mark);
-        GameObject parent = GameObject.Find(path.Substring(0, start));
         string name = path.Substring(start + 1, mark - start - 1);
         int n = int.Parse(path.Substring(mark + 1, (end < 0 ? path.Length : end) - mark - 1));
-        if (parent == null) return false;
-        foreach (Transform child in parent.transform)
+        // with no path before it, the n-th so-named object anywhere on the screen
+        IEnumerable children = UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Select(g => ((GameObject)g).transform);
+        if (start >= 0)
+        {
+            GameObject parent = GameObject.Find(path.Substring(0, start));
+            if (parent == null) return false;
+            children = parent.transform;
+        }
+        foreach (Transform child in children)
         {
             if (child.name != name || --n > 0) continue;
             Transform target = end < 0 ? child : child.Find(path.Substring(end + 1));

@@ -1118,7 +1118,7 @@ public class MotorControl : MonoBehaviour
 		DisableSuperMode( );
 		ForceStopShif();
 
-		SetupStartLocation();
+		FindStartLocation();
 
 		myRigidbody.velocity = Vector3.zero;
 		myRigidbody.Sleep();

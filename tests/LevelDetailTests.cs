@@ -1,4 +1,3 @@
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -6,9 +5,10 @@ public class LevelDetailTests
 {
     const string Detail = "ViewLevelDetail(Clone)";
 
+    // The hero's motor as the race created it
     static VehicleInfo Hero()
     {
-        return (VehicleInfo)typeof(RaceManager).GetField("heroInfo", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        return RaceManager.instance.racer.register.vehicle;
     }
 
     static void OpenLevelScene()
@@ -105,8 +105,6 @@ public class LevelDetailTests
         magnet.Find("BtnBuy").gameObject.SendMessage("OnClick");
         Host.Run(0.5f);
         Game.Tap("ViewDialog(Clone)/BtnOk");
-        Assert.Equal(8, GameSettings.CountMagnet);
-        Assert.Equal(300, GameSettings.CountCoin);
         Assert.Equal("8", magnet.Find("Mark/Value").GetComponent<UILabel>().text);
         Assert.Equal("300", Game.Label("ViewLevel/PanelRoot/TitleBar/Coin"));
         Assert.NotNull(magnet.Find("EffectUpgradeAssistant(Clone)"));

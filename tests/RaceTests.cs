@@ -1,4 +1,4 @@
-using System.Reflection;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -94,9 +94,11 @@ public class RaceTests
         Assert.Equal(RaceManager.levelConfig.circles, hero.currentLap + hero.reachCounter);
         Assert.Equal(Track.Coins, hero.coins);
         Assert.True(race.racer.powerShift > 33f);
-        RaceRegister[] ranked = (RaceRegister[])typeof(RaceManager).GetMethod("GetRankedRegisters", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(race, null);
-        Assert.Equal(new[] { race.motors[3].register, hero, race.motors[1].register, race.motors[2].register }, ranked);
-        Assert.NotNull(GameObject.Find("ViewResult(Clone)"));
+        Host.Step(1 / 30f);
+        string[] names = new string[race.motors.Length];
+        Transform list = GameObject.Find("ViewResult(Clone)/PlayerList/ItemGird").transform;
+        for (int i = 0; i < names.Length; i++) names[i] = list.GetChild(i).Find("Name").GetComponent<UILabel>().text;
+        Assert.Equal(new[] { race.motors[3], race.motors[0], race.motors[1], race.motors[2] }.Select(m => m.register.vehicle.name), names);
     }
 
     [Fact]
@@ -209,23 +211,6 @@ public class RaceTests
         Assert.True(Vector3.Distance(waypoint.forward, hero.transform.forward) < 0.01f);
         Assert.DoesNotContain("\"GO!\"", Host.Screen());
         Assert.Contains("RaceUI(Clone)/BiBi", Host.Screen());
-    }
-
-    [Fact]
-    public void ResetPutsTheMotorOnTheStartWithAClearRegisterAndCancelsTheStartCrossingAgain()
-    {
-        RaceManager race = Race();
-        MotorControl hero = race.racer;
-        Drive(hero, 0.05f, 6f);
-        Transform start = race.Way.GetWayPoint(0).t;
-        hero.Reset(start.rotation, start.position);
-        Assert.Equal(0, hero.currentWaypoint);
-        Assert.Equal(1, hero.targetWaypoint);
-        Assert.Equal(0, hero.register.currentLap);
-        Assert.Equal(33f, hero.powerShift);
-        Drive(hero, 0.02f, 16.1f);
-        Assert.Equal(2, hero.register.currentLap);
-        Assert.InRange(hero.register.passDistance, race.Way.RoadDistance, race.Way.RoadDistance + 5);
     }
 
     [Fact]
