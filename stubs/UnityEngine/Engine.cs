@@ -209,7 +209,6 @@ namespace UnityEngine
         {
             Time.deltaTime = dt * Time.timeScale;
             Time.time += Time.deltaTime;
-            Time.frameCount++;
             fixedAccumulator += Time.deltaTime;
             while (Time.timeScale > 0 && fixedAccumulator >= Time.fixedDeltaTime)
             {
@@ -286,7 +285,7 @@ namespace UnityEngine
             Engine.roots.Clear(); Engine.awake.Clear(); Engine.started.Clear(); Engine.invokes.Clear();
             Engine.coroutines.Clear(); Engine.destroys.Clear(); Engine.pendingScene = null; Engine.pendingAsync = null;
             Engine.fixedAccumulator = 0;
-            Time.time = 0; Time.timeScale = 1; Time.frameCount = 0; Time.levelLoadTime = 0; Time.deltaTime = 0;
+            Time.time = 0; Time.timeScale = 1; Time.levelLoadTime = 0; Time.deltaTime = 0;
             Resources.cache.Clear();
             PlayerPrefs.values.Clear();
             PlayerPrefs.file = null;

@@ -14,7 +14,6 @@ namespace UnityEngine
         public static float fixedDeltaTime = 0.02f;
         public static float time { get; internal set; }
         public static float timeScale = 1f;
-        public static int frameCount { get; internal set; }
         internal static float levelLoadTime;
         public static float timeSinceLevelLoad { get { return time - levelLoadTime; } }
     }
