@@ -79,7 +79,7 @@ public class Track : MonoBehaviour
             }
         }
         float perPoint = 2 * Mathf.PI * Radius / Points;
-        int hero = System.Array.IndexOf(motors, race.racer);
+        int hero = RaceManager.heroPosition;
         float[] before = (float[])travelled.Clone();
         for (int i = 0; i < motors.Length; i++)
         {

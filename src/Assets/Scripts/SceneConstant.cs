@@ -20,7 +20,11 @@ public class SceneConstant {
 
 	//经Loading场景进入场景
 	public static void ShowCommonScene(int scene) {
-		Constant.SceneName2Load = SCENE_NAMES[scene];
+		ShowCommonScene(SCENE_NAMES[scene]);
+	}
+
+	public static void ShowCommonScene(string sceneName) {
+		Constant.SceneName2Load = sceneName;
 		Application.LoadLevel(SCENE_NAMES[LOADING_SCENE]);
 	}
 

@@ -12,7 +12,6 @@ public class RaceManager : MonoBehaviour
 	private const string WAYPOINTS_NAME = "WayPoints";     //它下面按顺序排列的路点
 	private const string CAMERA_PATH = "Prefabs/Race/_RacmeCamera";
 	private const string UI_PATH = "Prefabs/Race/RaceUI";
-	private const string LOADING_SCENE = "LoadingScene";     //地图经Loading场景加载
 
 	public static RaceManager instance;
 	public static LevelConfig levelConfig;      //当前关卡配置
@@ -86,8 +85,7 @@ public class RaceManager : MonoBehaviour
 		RaceConfig.raceMode = config.info.Belong;
 		RaceConst.IsNewGuideLevel = config.info.Id == LevelInfoData.LEVEL_GUIDE
 			&& GameSettings.GuideFinishedOne != (int)GameSettings.SwitchEnum.ON;
-		Constant.SceneName2Load = config.mapName;
-		Application.LoadLevel(LOADING_SCENE);
+		SceneConstant.ShowCommonScene(config.mapName);
 	}
 
 	public static int GetPlayerCount()
