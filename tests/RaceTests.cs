@@ -318,4 +318,24 @@ public class RaceTests
         Assert.False(hero.attack);
         Assert.Equal("0", Game.Label("RaceUI(Clone)/BtnBullet/Count"));
     }
+
+    [Fact]
+    public void MagnetTakesTheCoinsBesideTheHeroForAWhile()
+    {
+        RaceManager race = Race();
+        MotorPlayer hero = race.racer;
+        GameObject coin = new GameObject("Coin");
+        coin.layer = 13;
+        coin.transform.parent = race.Resource.propPointContainer.transform;
+        coin.transform.position = hero.transform.position + hero.transform.right * 20f;
+        Host.Run(1f);
+        Assert.True(coin.activeSelf);
+
+        Game.Tap("RaceUI(Clone)/BtnMagnet");
+        Assert.True(hero.magnet);
+        Assert.False(coin.activeSelf);
+        Assert.Equal(race.Resource.propPointContainer.transform.Cast<Transform>().Count(t => t.gameObject.layer == 13 && !t.gameObject.activeSelf), hero.register.coins);
+        Host.Run(5f);
+        Assert.False(hero.magnet);
+    }
 }

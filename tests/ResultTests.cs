@@ -223,9 +223,8 @@ public class ResultTests
         Host.Run(1);
         Assert.Equal("CarScene", Application.loadedLevelName);
         Assert.Null(GameObject.Find("ViewLevelHao(Clone)"));
-        Assert.StartsWith("您今天的试驾机会已经用完！", Game.Label("ViewToast(Clone)/Content"));
+        Assert.Null(GameObject.Find("ViewToast(Clone)"));
 
-        Game.Restart();
         Game.Tap("BtnTest");
         Assert.Null(GameObject.Find("ViewLevelHao(Clone)"));
         Assert.StartsWith("您今天的试驾机会已经用完！", Game.Label("ViewToast(Clone)/Content"));

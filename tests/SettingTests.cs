@@ -65,6 +65,12 @@ public class SettingTests
         Game.Tap("ViewLevelDetail(Clone)/BtnChoose");
         Assert.False(RaceManager.instance.sound.backgroundMusic.isPlaying);
         Assert.False(RaceManager.instance.sound.skidSound.isPlaying);
+        Collider nitro = GameObject.Find("Props/Nitro").GetComponent<Collider>();
+        RaceManager.instance.racer.SendMessage("OnTriggerEnter", nitro);
+        Assert.False(RaceManager.instance.sound.toolSound.isPlaying);
+        GameSettings.SoundSwitch = 1;
+        RaceManager.instance.racer.SendMessage("OnTriggerEnter", nitro);
+        Assert.True(RaceManager.instance.sound.toolSound.isPlaying);
     }
 
     [Fact]

@@ -213,9 +213,11 @@ namespace UnityEngine
             while (Time.timeScale > 0 && fixedAccumulator >= Time.fixedDeltaTime)
             {
                 fixedAccumulator -= Time.fixedDeltaTime;
+                Time.deltaTime = Time.fixedDeltaTime;
                 foreach (MonoBehaviour b in Live()) if (b.enabledFlag && b.gameObject.activeInHierarchy && started.Contains(b)) Call(b, "FixedUpdate", null);
                 StepCoroutines(true);
             }
+            Time.deltaTime = dt * Time.timeScale;
             foreach (MonoBehaviour b in Live())
             {
                 if (started.Contains(b) || b.destroyed || !b.enabledFlag || !b.gameObject.activeInHierarchy) continue;

@@ -293,7 +293,7 @@ public class ResultView : AbstractView
                 btnGetAward.gameObject.SetActive(false);
                 delRetrun = new UIEventListener.VoidDelegate(contrl.BtnReturn1);
                 btnRetry.SetLabel("礼包推荐");
-                delRetry = new UIEventListener.VoidDelegate(contrl.GetAward);
+                delRetry = new UIEventListener.VoidDelegate(contrl.GetAward1);
                 GameSettings.UseTestChance();
                 TaskInfoModel.CompleteTask(TaskInfo.ScopeEnum.inning.ToString(),
                                            TaskInfo.ConditionEnum.equal.ToString(),

@@ -4,6 +4,8 @@ using UnityEngine;
 public class MotorPlayer : MotorControl
 {
 	private const float ATTACK_DASH_TIME = 2.5f;        //摧毁敌车的冲刺时间
+	private const float MAGNET_TIME = 5f;               //磁铁的持续时间
+	private const float MAGNET_RADIUS = 30f;            //磁铁吸收金币的半径
 
 	public bool attack;                                 //是否在攻击
 	public PropStock stockMagnet = new PropStock();     //磁铁
@@ -44,6 +46,30 @@ public class MotorPlayer : MotorControl
 	{
 		base.FixedUpdate();
 		attack = attack && dashShift;
+		if (magnet)
+		{
+			foreach (Transform coin in raceMgr.Resource.propPointContainer.transform)
+			{
+				if (coin.gameObject.layer == 13 && coin.gameObject.activeSelf && Vector3.Distance(coin.position, transform.position) < MAGNET_RADIUS)
+				{
+					EatACoin();
+					coin.gameObject.SetActive(false);
+				}
+			}
+		}
+	}
+
+	//磁铁：一段时间内吸收周围的金币
+	public override void MagnetFire()
+	{
+		magnet = true;
+		CancelInvoke("StopMagnet");
+		Invoke("StopMagnet", MAGNET_TIME);
+	}
+
+	public override void StopMagnet()
+	{
+		magnet = false;
 	}
 
 	//攻击到对手，把它撞飞

@@ -30,6 +30,10 @@ public class SoundController : MonoBehaviour
 
 	public void PlaySkid(bool play, float volume)
 	{
+		if (GameSettings.SoundSwitch == 0)
+		{
+			return;
+		}
 		skidSound.volume = volume;
 		if (play && !skidSound.isPlaying)
 		{
@@ -43,6 +47,10 @@ public class SoundController : MonoBehaviour
 
 	public void PlayToolSound(SoundType type)
 	{
+		if (GameSettings.SoundSwitch == 0)
+		{
+			return;
+		}
 		toolSound.clip = toolClips[(int)type];
 		toolSound.Play();
 	}
