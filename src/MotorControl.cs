@@ -704,10 +704,6 @@ public class MotorControl : MonoBehaviour
 		{
             return;
 		}
-        if (Input.GetKeyDown(KeyCode.R) && isHero)
-        {
-            RecoverFromCrashed();
-        }
 		float delta = Time.fixedDeltaTime;
 		myRigidbody.centerOfMass = shiftCentre;
 		float power = 1.0f;
@@ -917,7 +913,8 @@ public class MotorControl : MonoBehaviour
                 StartFireNitro();
                 if (dashShift || firstDash)
                 {
-                    powerTime -= Time.deltaTime;
+                    if (wheelCount == 0)
+                        powerTime -= Time.deltaTime;
                     if (powerTime < 0)
                     {
                         dashShift = false;
@@ -1070,6 +1067,10 @@ public class MotorControl : MonoBehaviour
 		{
 			return;
 		}
+        if (Input.GetKeyDown(KeyCode.R) && isHero)
+        {
+            RecoverFromCrashed();
+        }
 		
 		if (!rightSideColliding && !leftSideColliding)
 		{
@@ -1089,6 +1090,7 @@ public class MotorControl : MonoBehaviour
 		nitroLevel = 0;
 		motorNitro = false;
 		StopCoroutine( StartTwinkle( false ) );
+		twinkle = false;
 		while(gameObject.transform.position != position)
 		{
 			gameObject.transform.rotation = rotation;
@@ -1101,7 +1103,7 @@ public class MotorControl : MonoBehaviour
 			gameObject.SetActive(true);
 		}
 
-		rigidbody.maxAngularVelocity = 0f;
+		rigidbody.maxAngularVelocity = 7f;
 		rigidbody.angularDrag = 1f;
 		rigidbody.drag = 0.0f;
 		rigidbody.velocity = rigidbody.angularVelocity = Vector3.zero;
@@ -1168,7 +1170,6 @@ public class MotorControl : MonoBehaviour
 		{
 			if(wheels[i].col.isGrounded)
 			{
-				isGrounded = true;
 				if ( wheels[i].motor )
 				{
 					canDrive = true;
@@ -1927,7 +1928,7 @@ public class MotorControl : MonoBehaviour
 	private bool twinkleLight = false;
 	protected IEnumerator StartTwinkle(bool lightTwinkle)
 	{
-        while (twinkleTime > 0 && !lightTwinkle || twinkleLight)
+        while (twinkleTime > 0 && !lightTwinkle || twinkleLight && lightTwinkle)
 		{
 			if(lightTwinkle)
 			{

@@ -19,16 +19,21 @@ public class PlayerDataTests
     }
 
     [Fact]
-    public void DailyMedalsPassedLevelsAndNitroDistanceKeepTheirOwnKeysAfterARestart()
+    public void DailyMedalsPassedLevelsNitroDistanceItemCountsAndSkinIndexKeepTheirOwnKeysAfterARestart()
     {
         Game.Start();
         GameSettings.DailyCountMedal = 7;
         GameSettings.DailyPassLevel = 2;
         GameSettings.N2oDist = 120.5f;
+        PlayerPrefs.SetInt("count_n2o", 3);
+        PlayerPrefs.SetInt("count_dash", 4);
+        YiFuPaintInfo yifu = YiFuPaintInfoModel.GetTaskInfoById(0);
+        GameSettings.SetIndexCarYiFuPaint(yifu, 2);
         Game.Restart();
         Assert.Equal(7, GameSettings.DailyCountMedal);
         Assert.Equal(2, GameSettings.DailyPassLevel);
         Assert.Equal(120.5f, GameSettings.N2oDist);
+        Assert.Equal(new[] { 3, 4, 2 }, new[] { GameSettings.CountN2O, GameSettings.CountDash, GameSettings.GetIndexCarYiFuPaint(yifu) });
     }
 
     [Fact]

@@ -211,6 +211,23 @@ public class RaceTests
         Assert.True(Vector3.Distance(waypoint.forward, hero.transform.forward) < 0.01f);
         Assert.DoesNotContain("\"GO!\"", Host.Screen());
         Assert.Contains("RaceUI(Clone)/BiBi", Host.Screen());
+
+        // braking during the blink lights the lamps; the body still shows again once the blink is over
+        Renderer[] body = hero.GetComponentsInChildren<Renderer>();
+        hero.brake = true;
+        Host.Run(1.5f);
+        for (int i = 0; i < 30; i++, Host.Step(1 / 30f)) Assert.All(body, r => Assert.True(r.enabled));
+        hero.brake = false;
+
+        // a reset in the middle of a blink ends it: the body shows, it turns again and the next crash puts it back
+        hero.RecoverFromCrashed();
+        Host.Run(0.3f);
+        hero.Reset(waypoint.rotation, waypoint.position + waypoint.forward * 5f);
+        Host.Run(1.5f);
+        Assert.All(body, r => Assert.True(r.enabled));
+        Assert.True(hero.rigidbody.maxAngularVelocity > 0f);
+        hero.RecoverFromCrashed();
+        Assert.True(Vector3.Distance(race.Way.GetWayPoint(0).t.position, hero.transform.position) < 0.01f);
     }
 
     [Fact]
@@ -231,6 +248,12 @@ public class RaceTests
         Assert.True(Vector3.Distance(new Vector3(0, 0.1f, -1f), map.GetChild(0).localPosition) < 0.01f);
         Assert.False(map.GetChild(1).gameObject.activeSelf);
         Assert.False(map.GetChild(2).gameObject.activeSelf);
+
+        // a map without a texture of its own keeps running and leaves the offset where it was
+        race.Resource.mapTexture = null;
+        race.raceUI.GetComponentInChildren<MiniMap>().Setup(race.Resource, race);
+        Host.Step(1 / 30f);
+        Assert.Equal(offset, map.renderer.sharedMaterial.mainTextureOffset);
     }
 
     [Fact]

@@ -76,6 +76,12 @@ public class TaskTests
     }
 
     [Fact]
+    public void SuitedTaskIsTheFirstWhoseAwardCoversTheShortfall()
+    {
+        Assert.Equal(4, TaskInfoModel.GetSuitedTaskInfo(TaskInfo.BtnTypeEnum.DailyTask.ToString(), 100).Id);
+    }
+
+    [Fact]
     public void WithoutCountTheTasksOfThatScopeComplete()
     {
         Game.Start();

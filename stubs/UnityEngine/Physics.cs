@@ -69,8 +69,15 @@ namespace UnityEngine
         public Texture2D(int w, int h) { width = w; height = h; }
     }
 
+    public class Shader : Object
+    {
+        public static Shader Find(string name) { return new Shader { name = name }; }
+    }
+
     public class Material : Object
     {
+        internal Material() { }
+        public Material(Shader shader) { }
         public Texture mainTexture;
         public Vector2 mainTextureOffset;
         public Vector2 mainTextureScale = new Vector2(1, 1);

@@ -159,6 +159,7 @@ public class GameSettings
 	{
 		if (!isLoaded) {
 			guideFinished4Key = PlayerPrefs.GetInt ("guide_finished4key", 0) > 0 ? true : false;
+			guideFinished4Gravity = PlayerPrefs.GetInt ("guide_finished4gravity", 0) > 0 ? true : false;
 			//新手引导1：开屏
 			guideFinishedOne = PlayerPrefs.GetInt ("guide_finished_one", -1);
 			//新手引导2：单车
@@ -210,6 +211,9 @@ public class GameSettings
 			countMagnet = PlayerPrefs.GetInt ("count_magnet", 5);
 			//超神数量
 			countSuper = PlayerPrefs.GetInt ("count_super", 5);
+			//氮气、冲刺数量
+			countN2O = PlayerPrefs.GetInt ("count_n2o", 0);
+			countDash = PlayerPrefs.GetInt ("count_dash", 0);
 			//首次登陆时间
 			firstLaunchTime = PlayerPrefs.GetString ("first_launch_time", null);
 			//有效启动时间
@@ -1472,8 +1476,7 @@ public class GameSettings
 	public static void SetIndexCarYiFuPaint (YiFuPaintInfo info, int index)
 	
 	{
-		index = YiFuPaint;
-		PlayerPrefs.SetInt (Constant.GetKeyCarYiFuPaintIndex (info.Id), 0);
+		PlayerPrefs.SetInt (Constant.GetKeyCarYiFuPaintIndex (info.Id), index);
 
 	}
 

@@ -36,6 +36,7 @@ public class TaskInfoModel {
 	public static TaskInfo GetSuitedTaskInfo(string type, int lackCurrency){
 		TaskInfo[] array = GetTaskInfoArray (type);
 		foreach (TaskInfo info in array) {
+			if (info.CountAward >= lackCurrency)
 				return info;
 		}
 		return array [array.Length - 1];

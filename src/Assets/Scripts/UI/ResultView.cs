@@ -366,6 +366,7 @@ public class ResultView : AbstractView
         win.clip = soundWin;
         win.playOnAwake = false;
         win.Play();
+        Destroy(win, soundWin.length);
     }
 
     public ItemPlayerResultWidget ItemHero

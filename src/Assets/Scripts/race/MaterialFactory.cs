@@ -11,7 +11,7 @@ public class MaterialFactory
 		Material material;
 		if (!materials.TryGetValue(name, out material))
 		{
-			material = new Material();
+			material = new Material(Shader.Find("Diffuse"));
 			material.name = name;
 			materials.Add(name, material);
 		}

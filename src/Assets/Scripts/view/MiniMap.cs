@@ -94,9 +94,12 @@ public class MiniMap : MonoBehaviour
 		this.mapTransform.Rotate(0f, this.preAngels.y - eulerAngles.y, 0f);
 		this.preAngels = eulerAngles;
 		Vector3 position = this.raceMgr.racer.transform.position;
-		this.offset.x = (this.orgX + position.x * this.scaleFactor - this.spaceWidth / 2f) / (float)this.mapTexture.width;
-		this.offset.y = 1f - (this.orgY - position.z * this.scaleFactor + this.spaceWidth / 2f) / (float)this.mapTexture.height;
-		this.material.mainTextureOffset = this.offset;
+		if (this.mapTexture)
+		{
+			this.offset.x = (this.orgX + position.x * this.scaleFactor - this.spaceWidth / 2f) / (float)this.mapTexture.width;
+			this.offset.y = 1f - (this.orgY - position.z * this.scaleFactor + this.spaceWidth / 2f) / (float)this.mapTexture.height;
+			this.material.mainTextureOffset = this.offset;
+		}
 		if (this.raceMgr.Status != RaceStatus.Stoped)
 		{
 			int playerCount = this.raceMgr.PlayerCount;

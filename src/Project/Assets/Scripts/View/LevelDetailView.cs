@@ -34,6 +34,7 @@ public class TestDriveView : AbstractView
 	
 	public void SetNeededController(AbstractController controller, CommonController commonController)
 	{
+		this.parentController = controller;
 		this.commonController = commonController;
 	}
 	

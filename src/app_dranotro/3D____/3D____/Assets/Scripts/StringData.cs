@@ -1001,7 +1001,7 @@ public class StringData
 			
 			"teach22","click to continue","click to control the car","click to switch operate","shake to control the car",
 			
-			"click to switch view","click the n2o","click the magnet","click the dash",
+			"click to switch view","click the n2o","click the magnet","","click the dash",
 			
 			"click to upgrade","click to upgrade acc","click the assistant",
 			
@@ -1011,7 +1011,7 @@ public class StringData
 			
 			"","","","","","","","","","",
 			
-			"","","",
+			"","",
 			"You have no chance to test drive,plase come tommorw~",
 			
 		  "Upgrade"," "," ",
