@@ -77,7 +77,8 @@ public class LevelDetailTests
         Assert.True(MotorInfoModel.GetMotorInfo(trial).Locked);
         Assert.Equal("豪车试驾1", Game.Label("ViewLevelHao(Clone)/Chapter"));
         Assert.Equal(0, GameObject.Find("ViewLevelHao(Clone)/Award").transform.childCount);
-        Assert.Same(GameObject.Find("ViewLevelHao(Clone)").GetComponent<TestDrivecontroller>(), GameObject.Find("ViewLevelHao(Clone)").GetComponent<TestDriveView>().parentController);
+        GameObject drive = GameObject.Find("ViewLevelHao(Clone)");
+        Assert.Same(drive.GetComponent<TestDrivecontroller>(), drive.GetComponent<TestDriveView>().parentController);
 
         Game.Tap("ViewLevelHao(Clone)/BtnChoose");
         Assert.Equal(1, GameSettings.CountTestChance);
