@@ -827,7 +827,7 @@ public class MotorControl : MonoBehaviour
                 ls.x = 0;
                 bodyTransform.localEulerAngles = ls;
             }
-            if ((bool)bikeSteer)
+            if (bikeSteer)
             {
                 bikeSteer.localEulerAngles = new Vector3(steerRot.x, Mathf.LerpAngle(bikeSteer.localEulerAngles.y, steer * 5f, 0.2f), steerRot.z);
             }
@@ -1366,7 +1366,7 @@ public class MotorControl : MonoBehaviour
     #region particle of NITRO
     protected void SetupEatNitro()
     {
-        ringsEmiiter = (GameObject)Instantiate(raceMgr.nitroRings) as GameObject;
+        ringsEmiiter = (GameObject)Instantiate(raceMgr.nitroRings);
         ringsEmiiter.transform.parent = bodyTransform;
         ringsEmiiter.SetActive(false);
     }
@@ -1425,7 +1425,7 @@ public class MotorControl : MonoBehaviour
 
     protected void SetUpaNitroCenterParticle()
     {
-        particleNitroCenter = (GameObject)Instantiate(raceMgr.shiftCenterParticle) as GameObject;
+        particleNitroCenter = (GameObject)Instantiate(raceMgr.shiftCenterParticle);
         transParticleNitroCenter = particleNitroCenter.transform;
         transParticleNitroCenter.parent = bodyTransform;
         transParticleNitroCenter.localPosition = Vector3.zero;
@@ -1475,7 +1475,7 @@ public class MotorControl : MonoBehaviour
 	
 	protected void SetupCrashFire()
 	{
-		particleCrashFire = (GameObject)Instantiate(raceMgr.crashFireParticle) as GameObject;
+		particleCrashFire = (GameObject)Instantiate(raceMgr.crashFireParticle);
 		particleCrashFire.transform.parent = bodyTransform;
 		particleCrashFire.SetActive(false);
 	}
@@ -1519,7 +1519,7 @@ public class MotorControl : MonoBehaviour
 
 	protected void SetupSkidmarks()
 	{
-        GameObject skid = (GameObject)Instantiate(raceMgr.hSkidMarks) as GameObject;
+        GameObject skid = (GameObject)Instantiate(raceMgr.hSkidMarks);
         skidmarks = skid.GetComponent<Skidmarks>();
     }
     //轮印
@@ -2062,7 +2062,7 @@ public class MotorControl : MonoBehaviour
         {
             if (particleSuper == null)
             {
-                particleSuper = (GameObject)Instantiate(raceMgr.particleSuper, Vector3.zero, this.bodyTransform.rotation) as GameObject;
+                particleSuper = (GameObject)Instantiate(raceMgr.particleSuper, Vector3.zero, this.bodyTransform.rotation);
                 particleSuper.transform.parent = bodyTransform;
                 particleSuper.transform.localPosition = new Vector3(0, 1, 1);
             }

@@ -146,7 +146,7 @@ namespace UnityEngine
             Engine.roots.Add(copy);
             if (place) { copy.transform.localPosition = position; copy.transform.localRotation = rotation; }
             if (copy.activeInHierarchy) Engine.Activate(copy);
-            return original is GameObject ? (Object)copy : map[original];
+            return original is GameObject ? copy : map[original];
         }
 
         private static GameObject CopyTree(GameObject src, Transform parent, Dictionary<Object, Object> map)

@@ -1605,7 +1605,7 @@ public class GameSettings
 		int previousMedal = info.CountMedal;
 		if (count > previousMedal) {
 			info.CountMedal = count;
-			PlayerPrefs.SetInt (Constant.GetKeyLevelMedal (info.Id), (int)count);
+			PlayerPrefs.SetInt (Constant.GetKeyLevelMedal (info.Id), count);
 			//通过新手引导
 			if(!RaceConst.IsNewGuideLevel) {
 				AddCountMedal (count - previousMedal);
@@ -1621,7 +1621,7 @@ public class GameSettings
 	
 	public static void SetLevelRecord (int levelId, float record)
 	{
-		PlayerPrefs.SetFloat (Constant.GetKeyLevelRecord (levelId), (float)record);
+		PlayerPrefs.SetFloat (Constant.GetKeyLevelRecord (levelId), record);
 	}
 	
 	

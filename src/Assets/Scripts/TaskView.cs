@@ -22,7 +22,7 @@ public class TaskView : AbstractView {
 		
 	// Use this for initialization
 	void Awake () {
-		carshow = GameObject.Find("Mtr_A/CarShow") as GameObject;
+		carshow = GameObject.Find("Mtr_A/CarShow");
 		if(carshow != null) {
 			if(this.gameObject != null) {
 				carshow.gameObject.GetComponent<RotateWithMouse>().enabled = false;
