@@ -1898,8 +1898,7 @@ public class MotorControl : MonoBehaviour
 	private string[] bibiWords = new string[3]{"别着急,开始吧！","人生的路何其漫长,左顾右盼","不要丧失斗志，再放一次就赢了！"};
 	private int GetBiBiWords()
 	{
-		float index = Random.Range(0, bibiWords.Length);
-		return (int)index;
+		return Random.Range(0, bibiWords.Length);
 	}
 
 	 

@@ -160,8 +160,7 @@ public class RaceTests
     [Fact]
     public void SuperModeRaisesCrashPowerStocksNitroAndLastsOnlyWhileShifting()
     {
-        RaceManager race = Race();
-        MotorControl hero = race.racer;
+        MotorControl hero = Race().racer;
         hero.shift = true;
         hero.EnableSuperMode();
         GameObject box = hero.bodyTransform.Find("CrashBox").gameObject;
@@ -288,8 +287,7 @@ public class RaceTests
     [Fact]
     public void NitroButtonFiresTheHerosNitroUntilItRunsOut()
     {
-        RaceManager race = Race();
-        MotorPlayer hero = race.racer;
+        MotorPlayer hero = Race().racer;
         Assert.Equal("33", Game.Label("RaceUI(Clone)/BtnNitro/Count"));
         hero.rigidbody.velocity = hero.transform.forward * Track.heroSpeed;
         Game.Tap("RaceUI(Clone)/BtnNitro");

@@ -93,8 +93,7 @@ public class ResultTests
         Assert.Equal("继续挑战", Game.Label(View + "/BtnRetry/Label"));
         Assert.Equal(coins + 600 + picked, GameSettings.CountCoin);
         Host.Run(1.8f);
-        int counting = int.Parse(Game.Label(View + "/Coin"));
-        Assert.InRange(counting, 1, 449);
+        Assert.InRange(int.Parse(Game.Label(View + "/Coin")), 1, 449);
         Host.Run(5);
         Assert.Equal((600 + picked).ToString(), Game.Label(View + "/Coin"));
         Assert.Equal(coins + 600 + picked, GameSettings.CountCoin);

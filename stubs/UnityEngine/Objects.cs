@@ -33,8 +33,7 @@ namespace UnityEngine
         public static Object Instantiate(Object original) { return Prefab.Clone(original); }
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            Object o = Prefab.Clone(original, position, rotation, true);
-            return o;
+            return Prefab.Clone(original, position, rotation, true);
         }
         public static Object[] FindObjectsOfType(Type t)
         {

@@ -69,12 +69,12 @@ public class TaskController : AbstractController {
 		TaskInfo[] alldatas = TaskInfoModel.GetTaskInfoArray(TaskInfo.BtnTypeEnum.DailyTask.ToString());
 		alldatas = ResortCompleteInfos(alldatas);
 		for(int i = 0 ; i < alldatas.Length ; i++) {
-			ItemTaskWidget widget = ItemTaskWidget.Create(taskView.panTaskPage[0], i, alldatas[i], delGet);
+			ItemTaskWidget.Create(taskView.panTaskPage[0], i, alldatas[i], delGet);
 		}
 		alldatas = TaskInfoModel.GetTaskInfoArray(TaskInfo.BtnTypeEnum.StoryTask.ToString());
 		alldatas = ResortCompleteInfos(alldatas);
 		for(int i = 0 ; i < alldatas.Length ; i++) {
-			ItemTaskWidget widget = ItemTaskWidget.Create(taskView.panTaskPage[1], i, alldatas[i], delGet);
+			ItemTaskWidget.Create(taskView.panTaskPage[1], i, alldatas[i], delGet);
 		}
 
 		taskView.SetDelegate(0, ShowDailyTask);

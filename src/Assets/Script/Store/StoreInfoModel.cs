@@ -20,8 +20,7 @@ public class StoreInfoModel
             StoreInfo[] array = new StoreInfo[0];
             for (int i = 0; i < StoreInfoData.datas.Length; i++)
             {
-                string type1 = StoreInfoData.datas[i][0].Type;
-                if (type.Equals(type1))
+                if (type.Equals(StoreInfoData.datas[i][0].Type))
                 {
                     array = StoreInfoData.datas[i];
                     break;

@@ -126,8 +126,7 @@ public class ResultController : AbstractController
 
         for (int i = 0; i < registers.Length; i++)
         {
-            RaceRegister ri = registers[i];
-            resultView.AddPlayerResult(ri, i, registers.Length);
+            resultView.AddPlayerResult(registers[i], i, registers.Length);
         }
         hero = resultView.ItemHero;
 
@@ -453,8 +452,7 @@ public class ResultController : AbstractController
 
     private void BtnClick(Action _Del)
     {
-        bool show = CheckShowGift();
-        if (!show)
+        if (!CheckShowGift())
         {
             if (null != _Del) _Del();
         }
@@ -512,7 +510,6 @@ public class ResultController : AbstractController
 
         LevelInfo[] array = LevelInfoModel.GetChapterArray(levelInfo.ChapterId);
         LevelInfo last = array[array.Length - 1];
-        int count = array.Length;
 
         if (levelInfo.Id == 10 ||
             levelInfo.Id == 21 ||

@@ -158,17 +158,16 @@ public class LevelView : AbstractView
 			if (elapsed2ViewScroll < duration2ViewScroll)
 			{
 				Vector3 pos = new Vector3();
-				float elapsedX = elapsed2ViewScroll;
-				pos.x = Easing.Linear(elapsedX, sourceViewScrollPos.x, deltaViewScrollPos.x, duration2ViewScroll);
-				pos.y = Easing.Linear(elapsedX, sourceViewScrollPos.y, deltaViewScrollPos.y, duration2ViewScroll);
-				pos.z = Easing.Linear(elapsedX, sourceViewScrollPos.z, deltaViewScrollPos.z, duration2ViewScroll);
+				pos.x = Easing.Linear(elapsed2ViewScroll, sourceViewScrollPos.x, deltaViewScrollPos.x, duration2ViewScroll);
+				pos.y = Easing.Linear(elapsed2ViewScroll, sourceViewScrollPos.y, deltaViewScrollPos.y, duration2ViewScroll);
+				pos.z = Easing.Linear(elapsed2ViewScroll, sourceViewScrollPos.z, deltaViewScrollPos.z, duration2ViewScroll);
 				viewScroll.transform.localPosition = pos;
 				
 				Vector4 clipRange = new Vector4();
-				clipRange.x = Easing.Linear(elapsedX, sourceViewScrollClipRange.x, deltaViewScrollClipRange.x, duration2ViewScroll);
-				clipRange.y = Easing.Linear(elapsedX, sourceViewScrollClipRange.y, deltaViewScrollClipRange.y, duration2ViewScroll);
-				clipRange.z = Easing.Linear(elapsedX, sourceViewScrollClipRange.z, deltaViewScrollClipRange.z, duration2ViewScroll);
-				clipRange.w = Easing.Linear(elapsedX, sourceViewScrollClipRange.w, deltaViewScrollClipRange.w, duration2ViewScroll);
+				clipRange.x = Easing.Linear(elapsed2ViewScroll, sourceViewScrollClipRange.x, deltaViewScrollClipRange.x, duration2ViewScroll);
+				clipRange.y = Easing.Linear(elapsed2ViewScroll, sourceViewScrollClipRange.y, deltaViewScrollClipRange.y, duration2ViewScroll);
+				clipRange.z = Easing.Linear(elapsed2ViewScroll, sourceViewScrollClipRange.z, deltaViewScrollClipRange.z, duration2ViewScroll);
+				clipRange.w = Easing.Linear(elapsed2ViewScroll, sourceViewScrollClipRange.w, deltaViewScrollClipRange.w, duration2ViewScroll);
 				viewScroll.GetComponent<UIPanel>().clipRange = clipRange;
 			}
 			else
