@@ -68,7 +68,7 @@ public class SettingTests
         Collider nitro = GameObject.Find("Props/Nitro").GetComponent<Collider>();
         RaceManager.instance.racer.SendMessage("OnTriggerEnter", nitro);
         Assert.False(RaceManager.instance.sound.toolSound.isPlaying);
-        GameSettings.SoundSwitch = 1;
+        GameSettings.SoundSwitch = (int)GameSettings.SwitchEnum.ON;
         RaceManager.instance.racer.SendMessage("OnTriggerEnter", nitro);
         Assert.True(RaceManager.instance.sound.toolSound.isPlaying);
     }

@@ -4,7 +4,7 @@ public class AudioUtil {
 	private static AudioSource soundEffect;
 
 	public static void PlaySoundEffect(AudioClip clip) {
-		if(GameSettings.SoundSwitch == 0) {
+		if(GameSettings.SoundSwitch == (int)GameSettings.SwitchEnum.OFF) {
 			return;
 		}
 		if(null == soundEffect) {

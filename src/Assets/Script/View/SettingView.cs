@@ -35,7 +35,7 @@ public class SettingView : AbstractView {
     public void InitControlWay(UIEventListener.VoidDelegate delKey, UIEventListener.VoidDelegate delGravity) {
         btnControl.InitDelegate(delKey, delGravity);
 		if (!GameSettings.GravitySensorEnable) {
-			GameSettings.ControlWay = 1;
+			GameSettings.ControlWay = (int)GameSettings.ControlWayEnum.KEY;
 		}
         int way = GameSettings.ControlWay;
         if (way > 0) {

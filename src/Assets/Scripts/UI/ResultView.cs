@@ -141,7 +141,7 @@ public class ResultView : AbstractView
             Destroy(medalList[i]);
         }
 
-        if (GameSettings.SoundSwitch == 0)
+        if (GameSettings.SoundSwitch == (int)GameSettings.SwitchEnum.OFF)
         {
             for (int i = 0; i < medalList.Count; i++)
             {
@@ -351,7 +351,7 @@ public class ResultView : AbstractView
 
     public void PlaySoundWin(float[] timeArray)
     {
-        if (GameSettings.SoundSwitch == 1)
+        if (GameSettings.SoundSwitch == (int)GameSettings.SwitchEnum.ON)
         {
             foreach (float time in timeArray)
             {

@@ -34,13 +34,13 @@ public class SettingController : AbstractController
 
     public void ControlKey(GameObject button)
     {
-        GameSettings.ControlWay = 1;
+        GameSettings.ControlWay = (int)GameSettings.ControlWayEnum.KEY;
         WriteSettingInt("control_way", GameSettings.ControlWay);
     }
 
     public void ControlGravity(GameObject button)
     {
-        GameSettings.ControlWay = 0;
+        GameSettings.ControlWay = (int)GameSettings.ControlWayEnum.GRAVITY;
         WriteSettingInt("control_way", GameSettings.ControlWay);
     }
 
@@ -76,7 +76,7 @@ public class SettingController : AbstractController
             RaceManager.instance.sound.PlayBackgroundMusic();
         }
 
-        GameSettings.MusicSwitch = 1;
+        GameSettings.MusicSwitch = (int)GameSettings.SwitchEnum.ON;
         WriteSettingInt("music_switch", GameSettings.MusicSwitch);
     }
 
@@ -91,7 +91,7 @@ public class SettingController : AbstractController
             soundBackground.audio.Stop();
         }
 
-        GameSettings.MusicSwitch = 0;
+        GameSettings.MusicSwitch = (int)GameSettings.SwitchEnum.OFF;
         WriteSettingInt("music_switch", GameSettings.MusicSwitch);
     }
 
@@ -99,7 +99,7 @@ public class SettingController : AbstractController
     {
         NGUITools.soundVolume = 1;
 
-        GameSettings.SoundSwitch = 1;
+        GameSettings.SoundSwitch = (int)GameSettings.SwitchEnum.ON;
         WriteSettingInt("sound_switch", GameSettings.SoundSwitch);
     }
 
@@ -107,7 +107,7 @@ public class SettingController : AbstractController
     {
         NGUITools.soundVolume = 0;
 
-        GameSettings.SoundSwitch = 0;
+        GameSettings.SoundSwitch = (int)GameSettings.SwitchEnum.OFF;
         WriteSettingInt("sound_switch", GameSettings.SoundSwitch);
     }
 

@@ -30,7 +30,7 @@ public class SoundController : MonoBehaviour
 
 	public void PlaySkid(bool play, float volume)
 	{
-		if (GameSettings.SoundSwitch == 0)
+		if (GameSettings.SoundSwitch == (int)GameSettings.SwitchEnum.OFF)
 		{
 			return;
 		}
@@ -47,7 +47,7 @@ public class SoundController : MonoBehaviour
 
 	public void PlayToolSound(SoundType type)
 	{
-		if (GameSettings.SoundSwitch == 0)
+		if (GameSettings.SoundSwitch == (int)GameSettings.SwitchEnum.OFF)
 		{
 			return;
 		}

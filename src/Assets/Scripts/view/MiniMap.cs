@@ -69,7 +69,7 @@ public class MiniMap : MonoBehaviour
 				this.aiTransforms[i] = gameObject.transform;
 			}
 		}
-		this.aiScale = this.scaleFactor / (this.spaceWidth * 0.1f);
+		this.aiScale = this.scaleFactor / (this.spaceWidth * AIPOSITION_LOCALSCALE);
 	}
 
 	private void OnDestroy()
@@ -111,7 +111,7 @@ public class MiniMap : MonoBehaviour
 					position2.x = (position.x - position2.x) * this.aiScale;
 					position2.z = (position.z - position2.z) * this.aiScale;
 					position2.y = 0.1f;
-					if (position2.sqrMagnitude < 25f)
+					if (position2.sqrMagnitude < aiRadius)
 					{
 						this.aiTransforms[i].gameObject.SetActive(true);
 						this.aiTransforms[i].localPosition = position2;

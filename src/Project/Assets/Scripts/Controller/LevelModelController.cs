@@ -30,7 +30,7 @@ public class LevelModelController : AbstractController
     }
     protected void ShowLevelDelInvoke()
     {
-        SceneConstant.ReplaceScene(this, 1, 2);
+        SceneConstant.ReplaceScene(this, SceneConstant.LOADING_SCENE, SceneConstant.LEVEL_SCENE);
     }
 
     public void Init(CommonController controller)
@@ -48,7 +48,7 @@ public class LevelModelController : AbstractController
 	
 	protected void BackInvoke()
 	{
-		SceneConstant.ReplaceScene(this, 1, 3);
+		SceneConstant.ReplaceScene(this, SceneConstant.LOADING_SCENE, SceneConstant.CAR_SCENE);
 		
 	}
     public static void Create(CommonController commonController )
