@@ -254,7 +254,7 @@ public class MotorControl : MonoBehaviour
 	protected float noCrashTime;
     private Vector3 velocity;
     protected bool superPowerBoost;
-	protected float num;
+	protected float targetSteer;
 	#endregion
 
 	#region properties
@@ -576,7 +576,7 @@ public class MotorControl : MonoBehaviour
 
 		if ( !autoDrive )
 		{
-			MaterialYiFuFactory.SetupForRace(this, YiFuPaintInfoModel.GetTaskInfoById(GameSettings.YiFuPaint));
+			MaterialYiFuFactory.SetupForRace(this, YiFuPaintInfoModel.GetYiFuPaintInfoById(GameSettings.YiFuPaint));
 		}
 		else
 		{
@@ -1216,8 +1216,8 @@ public class MotorControl : MonoBehaviour
 	{
         localTarget = this.gameObject.transform.InverseTransformPoint(probaleTarget);
         targetAngle = Mathf.Atan2(localTarget.x, localTarget.z) * Mathf.Rad2Deg;
-        num = targetAngle/ 20f;
-        steer = num;
+        targetSteer = targetAngle/ 20f;
+        steer = targetSteer;
     }
     protected virtual void FindStartLocation()
 	{

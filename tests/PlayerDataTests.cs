@@ -27,7 +27,7 @@ public class PlayerDataTests
         GameSettings.N2oDist = 120.5f;
         PlayerPrefs.SetInt("count_n2o", 3);
         PlayerPrefs.SetInt("count_dash", 4);
-        YiFuPaintInfo yifu = YiFuPaintInfoModel.GetTaskInfoById(0);
+        YiFuPaintInfo yifu = YiFuPaintInfoModel.GetYiFuPaintInfoById(0);
         GameSettings.SetIndexCarYiFuPaint(yifu, 2);
         Game.Restart();
         Assert.Equal(7, GameSettings.DailyCountMedal);

@@ -15,6 +15,6 @@ public class VehicleInfo
 		this.head = head;
 		this.motorInfo = motorInfo;
 		engineData = new MotorEngineData(motorInfo);
-		YiFupaintInfo = YiFuPaintInfoModel.GetTaskInfoById(isHero ? GameSettings.YiFuPaint : 0);
+		YiFupaintInfo = YiFuPaintInfoModel.GetYiFuPaintInfoById(isHero ? GameSettings.YiFuPaint : 0);
 	}
 }

@@ -61,12 +61,12 @@ public class MiniMap : MonoBehaviour
 		{
 			if (i != RaceManager.heroPosition)
 			{
-				GameObject gameObject = UnityEngine.Object.Instantiate(this.aiObject) as GameObject;
-				gameObject.transform.parent = this.mapTransform;
-				gameObject.transform.localPosition = Vector3.zero;
-				gameObject.transform.localEulerAngles = Vector3.zero;
-				gameObject.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
-				this.aiTransforms[i] = gameObject.transform;
+				GameObject aiMarker = UnityEngine.Object.Instantiate(this.aiObject) as GameObject;
+				aiMarker.transform.parent = this.mapTransform;
+				aiMarker.transform.localPosition = Vector3.zero;
+				aiMarker.transform.localEulerAngles = Vector3.zero;
+				aiMarker.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
+				this.aiTransforms[i] = aiMarker.transform;
 			}
 		}
 		this.aiScale = this.scaleFactor / (this.spaceWidth * AIPOSITION_LOCALSCALE);
@@ -80,12 +80,12 @@ public class MiniMap : MonoBehaviour
 
 	private void TranslatePosition(Vector2 pos)
 	{
-		float num = this.orgX + pos.x * this.scaleFactor;
-		float num2 = this.orgY - pos.y * this.scaleFactor;
-		Debug.Log("translate pos:" + pos + "=>" + num + "," + num2);
-		num = (this.orgX + pos.x * this.scaleFactor - this.spaceWidth / 2f) / (float)this.mapTexture.width;
-		num2 = 1f - (this.orgY - pos.y * this.scaleFactor + this.spaceWidth / 2f) / (float)this.mapTexture.height;
-		Debug.Log("translate pos2:" + pos + "=>" + num + "," + num2);
+		float x = this.orgX + pos.x * this.scaleFactor;
+		float y = this.orgY - pos.y * this.scaleFactor;
+		Debug.Log("translate pos:" + pos + "=>" + x + "," + y);
+		x = (this.orgX + pos.x * this.scaleFactor - this.spaceWidth / 2f) / (float)this.mapTexture.width;
+		y = 1f - (this.orgY - pos.y * this.scaleFactor + this.spaceWidth / 2f) / (float)this.mapTexture.height;
+		Debug.Log("translate pos2:" + pos + "=>" + x + "," + y);
 	}
 
 	private void Update()
@@ -107,14 +107,14 @@ public class MiniMap : MonoBehaviour
 			{
 				if (i != RaceManager.heroPosition)
 				{
-					Vector3 position2 = this.raceMgr.motors[i].transform.position;
-					position2.x = (position.x - position2.x) * this.aiScale;
-					position2.z = (position.z - position2.z) * this.aiScale;
-					position2.y = 0.1f;
-					if (position2.sqrMagnitude < aiRadius)
+					Vector3 aiPosition = this.raceMgr.motors[i].transform.position;
+					aiPosition.x = (position.x - aiPosition.x) * this.aiScale;
+					aiPosition.z = (position.z - aiPosition.z) * this.aiScale;
+					aiPosition.y = 0.1f;
+					if (aiPosition.sqrMagnitude < aiRadius)
 					{
 						this.aiTransforms[i].gameObject.SetActive(true);
-						this.aiTransforms[i].localPosition = position2;
+						this.aiTransforms[i].localPosition = aiPosition;
 					}
 					else
 					{
@@ -124,8 +124,8 @@ public class MiniMap : MonoBehaviour
 			}
 			return;
 		}
-		int num = RaceManager.GetPlayerCount();
-		for (int j = 0; j < num; j++)
+		int count = RaceManager.GetPlayerCount();
+		for (int j = 0; j < count; j++)
 		{
 			if (j != RaceManager.heroPosition)
 			{

@@ -1,6 +1,6 @@
 public class YiFuPaintInfoModel
 {
-	public static YiFuPaintInfo GetTaskInfoById(int id)
+	public static YiFuPaintInfo GetYiFuPaintInfoById(int id)
 	{
 		foreach (YiFuPaintInfo info in YiFuPaintInfoData.datas)
 		{
