@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 public class BuyInfoData
 {
 	public const int BUY_UPLOCK_CHAPTER_2 = 0;

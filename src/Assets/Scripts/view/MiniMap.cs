@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 
 public class MiniMap : MonoBehaviour
@@ -49,9 +48,9 @@ public class MiniMap : MonoBehaviour
 		if (this.mapTexture)
 		{
 			this.material.mainTexture = this.mapTexture;
-			this.scale = new Vector2(this.spaceWidth / (float)this.mapTexture.width, this.spaceWidth / (float)this.mapTexture.height);
+			this.scale = new Vector2(this.spaceWidth / this.mapTexture.width, this.spaceWidth / this.mapTexture.height);
 			this.material.mainTextureScale = this.scale;
-			this.scaleFactor = ((float)this.mapTexture.width - this.spaceWidth) / (res.leftOffset + res.rightOffset);
+			this.scaleFactor = (this.mapTexture.width - this.spaceWidth) / (res.leftOffset + res.rightOffset);
 			this.orgX = this.spaceWidth / 2f + res.leftOffset * this.scaleFactor;
 			this.orgY = this.spaceWidth / 2f + res.topOffset * this.scaleFactor;
 		}
@@ -83,8 +82,8 @@ public class MiniMap : MonoBehaviour
 		float x = this.orgX + pos.x * this.scaleFactor;
 		float y = this.orgY - pos.y * this.scaleFactor;
 		Debug.Log("translate pos:" + pos + "=>" + x + "," + y);
-		x = (this.orgX + pos.x * this.scaleFactor - this.spaceWidth / 2f) / (float)this.mapTexture.width;
-		y = 1f - (this.orgY - pos.y * this.scaleFactor + this.spaceWidth / 2f) / (float)this.mapTexture.height;
+		x = (this.orgX + pos.x * this.scaleFactor - this.spaceWidth / 2f) / this.mapTexture.width;
+		y = 1f - (this.orgY - pos.y * this.scaleFactor + this.spaceWidth / 2f) / this.mapTexture.height;
 		Debug.Log("translate pos2:" + pos + "=>" + x + "," + y);
 	}
 
@@ -96,8 +95,8 @@ public class MiniMap : MonoBehaviour
 		Vector3 position = this.raceMgr.racer.transform.position;
 		if (this.mapTexture)
 		{
-			this.offset.x = (this.orgX + position.x * this.scaleFactor - this.spaceWidth / 2f) / (float)this.mapTexture.width;
-			this.offset.y = 1f - (this.orgY - position.z * this.scaleFactor + this.spaceWidth / 2f) / (float)this.mapTexture.height;
+			this.offset.x = (this.orgX + position.x * this.scaleFactor - this.spaceWidth / 2f) / this.mapTexture.width;
+			this.offset.y = 1f - (this.orgY - position.z * this.scaleFactor + this.spaceWidth / 2f) / this.mapTexture.height;
 			this.material.mainTextureOffset = this.offset;
 		}
 		if (this.raceMgr.Status != RaceStatus.Stoped)
