@@ -25,10 +25,7 @@ public class UILabel : UIWidget
     public string text = "";
 }
 
-public class UITexture : UIWidget
-{
-    public Texture mainTexture;
-}
+public class UITexture : UIWidget { }
 
 public class UIPanel : MonoBehaviour
 {

@@ -4,7 +4,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -102,7 +101,6 @@ namespace UnityEngine
             foreach (Component c in components) if (!c.destroyed && t.IsInstanceOfType(c)) return c;
             return null;
         }
-        public Component GetComponent(string typeName) { return components.FirstOrDefault(c => c.GetType().Name == typeName); }
         public T GetComponentInChildren<T>() where T : Component { return GetComponentsInChildren<T>().FirstOrDefault(); }
         public T[] GetComponentsInChildren<T>() where T : Component { return GetComponentsInChildren<T>(false); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component
@@ -115,7 +113,6 @@ namespace UnityEngine
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
         public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-        public Collider collider { get { return GetComponent<Collider>(); } }
 
         public void SendMessage(string method) { SendMessage(method, null); }
         public void SendMessage(string method, object value)

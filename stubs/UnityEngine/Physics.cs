@@ -14,7 +14,6 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool isTrigger;
-        public bool enabled = true;
     }
     public class BoxCollider : Collider { public Vector3 center, size = Vector3.one; }
 
@@ -81,7 +80,6 @@ namespace UnityEngine
         public Texture mainTexture;
         public Vector2 mainTextureOffset;
         public Vector2 mainTextureScale = new Vector2(1, 1);
-        public Color color = Color.white;
     }
 
     public class Renderer : Component
@@ -95,11 +93,9 @@ namespace UnityEngine
     public class ParticleSystem : Component
     {
         public bool isPlaying { get; private set; }
-        public bool playOnAwake;
-        public float time;
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
-        public void Simulate(float t) { time = t; }
+        public void Simulate(float t) { }
     }
 
     public class Camera : Behaviour
@@ -108,7 +104,6 @@ namespace UnityEngine
 
     public static class Gizmos
     {
-        public static Color color;
         public static void DrawSphere(Vector3 center, float radius) { }
     }
 }
